@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Usb_can.entity;
+using Usb_can.can_py;
 
 namespace Usb_can
 {

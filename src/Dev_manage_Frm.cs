@@ -9,6 +9,7 @@ using System.IO.Ports;
 using Usb_can.tool;
 using Usb_can.entity;
 using System.Drawing.Imaging;
+using Usb_can.can_py;
 
 namespace Usb_can
 {

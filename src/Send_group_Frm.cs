@@ -5,6 +5,7 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
 using Usb_can.entity.group;
+using Usb_can.can_py;
 
 namespace Usb_can
 {
@@ -207,7 +208,7 @@ namespace Usb_can
 
             // The protocol flag goes into bit 31, so an FD frame with id "1A3" is sent as bytes 80
             // 00 01 A3.
-            send.id = (uint)(send.can_type << 31) + send.id;
+            send.id = (send.can_type << 31) + send.id;
             send.frame[i++] = UtilParam.CAN_QUEUE_FRAM_H1;
             // dlc sits in the low seven bits, which is enough for 64. Channel 1 with dlc 8 gives
             // 0x88.
@@ -832,7 +833,7 @@ namespace Usb_can
                         send_buff[send_total_len++] = 0xff;
                     }
                 }
-                form1_cur.send_data(send_buff, (uint)send_total_len);
+                form1_cur.send_data(send_buff, (int)send_total_len);
                 // group_index moves on by the trimmed batch size, so the next call starts right
                 // after the last frame sent.
                 group_index = group_index + send_num_max_per_time;
@@ -950,7 +951,7 @@ namespace Usb_can
             UtilParam.heart_recv_flag = 0;
             if (send_total_len > 0)
             {
-                form1_cur.send_data(send_buff, (uint)send_total_len);
+                form1_cur.send_data(send_buff, (int)send_total_len);
                 group_index++;
             }
 

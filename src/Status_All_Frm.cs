@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Usb_can.entity.status_all;
+using Usb_can.can_py;
 
 namespace Usb_can
 {

@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using Usb_can.domain;
 using Usb_can.entity;
 using System.Windows.Forms;
 
@@ -213,5 +212,200 @@ namespace Usb_can.can_py
         /// 单通适配器的pid值
         /// </summary>
         public static String PID_1 = "PID_0100";
+
+        //--------------USB串口与协议-----------------
+        /// <summary>
+        /// 配置帧头尾
+        /// </summary>
+        public const byte CFG_H1 = 0x49;
+        public const byte CFG_H2 = 0x3B;
+        public const byte CFG_E1 = 0x45;
+        public const byte CFG_E2 = 0x2E;
+        /// <summary>
+        /// 波特率探测命令
+        /// </summary>
+        public const byte CFG_BAUD = 0x02;
+        /// <summary>
+        /// 一块配置数据长度 7+512+10+2+2
+        /// </summary>
+        public const int CFG_DATA_WRITE_LEN = 533;
+        /// <summary>
+        /// CAN帧头尾
+        /// </summary>
+        public const byte CAN_QUEUE_FRAM_H1 = 0x5A;
+        public const byte CAN_QUEUE_FRAM_E1 = 0xA5;
+        /// <summary>
+        /// 最短帧：帧头、长度、标志、4字节ID、帧尾
+        /// </summary>
+        public const int CAN_QUEUE_FRAM_LEN_MIN = 8;
+        /// <summary>
+        /// 长度字节之后：标志、4字节ID、帧尾
+        /// </summary>
+        public const int CAN_QUEUE_FRAM_BRS_ID_E1_LEN = 6;
+        /// <summary>
+        /// 最长帧：64字节数据+8
+        /// </summary>
+        public const int CAN_QUEUE_FRAM_LEN_MAX = 72;
+        /// <summary>
+        /// 心跳帧长度（单通道、双通道）
+        /// </summary>
+        public const int HEART_FRAME_LEN = 17;
+        /// <summary>
+        /// 心跳帧长度（四通道）
+        /// </summary>
+        public const int HEART_FRAME2_LEN = 31;
+        /// <summary>
+        /// 远程帧标志位
+        /// </summary>
+        public const byte CAN_FT_REMOTE = 0x02;
+        /// <summary>
+        /// 扩展帧标志位
+        /// </summary>
+        public const byte CAN_FF_EXTENDED = 0x04;
+        /// <summary>
+        /// USB CDC 批量包大小
+        /// </summary>
+        public const int USB_CDC_DATA_PACKET_SIZE = 64;
+        public static int USB_BAUD = 115200;
+        public static int USB_RECV_BUFF_MAX_LEN = 1048576;
+        public static int USB_WRITE_BUFF_MAX_LEN = 1048576;
+        public const int USB_RECV_FRAME_MAX_LEN = 1048576;
+        public const int USB_RECV_Q_MAX = 4194304;
+        /// <summary>
+        /// 组发送最大条数
+        /// </summary>
+        public const int SEND_GROUP_MAX = 64;
+        /// <summary>
+        /// 界面定时器周期ms
+        /// </summary>
+        public const int TIMER_OUT = 30;
+        /// <summary>
+        /// 慢刷新周期ms
+        /// </summary>
+        public const int dgv_show_full_time = 200;
+        public static byte[] bit_get = new byte[] { 0x01, 0x02, 0x04, 0x08, 0x10, 0x20, 0x40, 0x80 };
+        public static string str_table = "0123456789ABCDEF";
+        /// <summary>
+        /// CAN、CANFD可选数据长度
+        /// </summary>
+        public static int[] can_lit = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8 };
+        public static int[] canfd_lit = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 12, 16, 20, 24, 32, 48, 64 };
+        /// <summary>
+        /// 仲裁域波特率kbps
+        /// </summary>
+        public static int[] arb_int = new int[] { 5, 10, 20, 25, 40, 50, 80, 100, 125, 200, 250, 400, 500, 800, 1000 };
+        /// <summary>
+        /// 数据域波特率kbps
+        /// </summary>
+        public static int[] data_int = new int[] { 1000, 2000, 3000, 4000, 5000 };
+
+        //--------------界面与设置-----------------
+        public static string title_info = "USB-CANFD-Tool";
+        public static string ver = "V1.0";
+        public static string title_con_info = "";
+        /// <summary>
+        /// 0:年月日时间 其他:秒时间戳
+        /// </summary>
+        public static int time_format = 0;
+        public static string lang_user = "0";
+        public static string export_folder_url = "";
+        public static string real_time_addr = "";
+        public static bool is_rtime_use = false;
+        /// <summary>
+        /// 列表显示行数
+        /// </summary>
+        public static int dgv_show_num = 100;
+        public static int show_row_size = 14;
+        public static int show_win_size_w = 1300;
+        public static int show_win_size_h = 694;
+        public static bool COMBINE_ID_IS = false;
+        public static bool PAUSE_SHOW_IS = false;
+        /// <summary>
+        /// 掉线重连 1开 0关
+        /// </summary>
+        public static byte is_lcon_use = 1;
+        public static byte is_lcon_use_old = 1;
+
+        //--------------设备状态-----------------
+        public static string cur_uart = "";
+        public static bool is_con_serial = false;
+        public static bool is_con_zc_serial = false;
+        public static byte status_uart = 0;
+        public static byte can_qty = 2;
+        public static byte is_canfd = 1;
+        public static byte can_repeater_dir = 0;
+        public static byte is_firing_can0 = 0;
+        public static byte is_firing_can1 = 0;
+        public static byte is_firing_can2 = 0;
+        public static byte is_firing_can3 = 0;
+        public static byte enable_flag_can0_old = 0;
+        public static byte enable_flag_can1_old = 0;
+        public static byte enable_flag_can2_old = 0;
+        public static byte enable_flag_can3_old = 0;
+        public static volatile int usb_heart_counter = 0;
+        public static byte usb_off_flag = 0;
+        public static int rev_err_cnt = 0;
+        public static int con_rev_cnt = 0;
+
+        //--------------配置应答-----------------
+        public static byte[] cfg_recv_data = new byte[USB_RECV_FRAME_MAX_LEN];
+        public static volatile int cfg_recv_data_len = 0;
+        public static volatile byte cfg_recv_data_flag = 0;
+        public static volatile byte can_baud_dect_flag = 0;
+        public static volatile byte can_baud_dect_recv_flag = 0;
+
+        //--------------心跳-----------------
+        public static volatile byte heart_recv_flag = 0;
+        public static int can0_send_rate = 0;
+        public static int can0_recv_rate = 0;
+        public static int can1_send_rate = 0;
+        public static int can1_recv_rate = 0;
+        public static int can2_send_rate = 0;
+        public static int can2_recv_rate = 0;
+        public static int can3_send_rate = 0;
+        public static int can3_recv_rate = 0;
+        /// <summary>
+        /// CAN0状态bit2-3 CAN1状态bit0-1
+        /// </summary>
+        public static byte status_bus = 0;
+        public static byte can2_3_status_bus = 0;
+        /// <summary>
+        /// CAN0发送缓冲bit0-2 CAN1发送缓冲bit3-5
+        /// </summary>
+        public static byte buf_status = 0;
+        public static byte can2_3_buf_status = 0;
+        public static byte can0_send_err_num = 0;
+        public static byte can0_recv_err_num = 0;
+        public static byte can1_send_err_num = 0;
+        public static byte can1_recv_err_num = 0;
+        public static byte can2_send_err_num = 0;
+        public static byte can2_recv_err_num = 0;
+        public static byte can3_send_err_num = 0;
+        public static byte can3_recv_err_num = 0;
+        public static byte can0_bus_status = 0;
+        public static byte can1_bus_status = 0;
+        public static byte can2_bus_status = 0;
+        public static byte can3_bus_status = 0;
+        public static byte can_status_show_en = 0;
+
+        //--------------发送-----------------
+        public static ulong can_num_total = 0;
+        public static ulong can_send_total = 0;
+        public static byte send_start = 0;
+        public static byte send_group_start = 0;
+        public static byte send_group_enable_flag = 0;
+        public static int send_group_ele_qty = 0;
+        public static byte enable_flag_send_prio = 0;
+        public static byte is_pause_send = 0;
+        public static byte is_continue_send = 0;
+        public static UInt64 SEND_CNT = 0;
+        public static UInt64 SEND_CNT_TOTAL = 0;
+        public static UInt64 SEND_CNT_SHOW = 0;
+        public static bool id_is_auto_increment = false;
+        public static bool data_is_auto_increment = false;
+        public static uint can_id_increment = 0;
+        public static ulong data_increment = 0;
+        public static int send_dlc_old = 8;
+        public static int send_dlc_group_old = 8;
     }
 }

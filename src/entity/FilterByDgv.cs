@@ -1,5 +1,3 @@
-using Usb_can.device;
-using Usb_can.domain;
 using Usb_can.entity;
 
 namespace Usb_can.entity

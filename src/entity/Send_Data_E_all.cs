@@ -1,5 +1,4 @@
 using Usb_can.entity;
-using Usb_can.domain;
 using System.Windows.Forms;
 
 namespace Usb_can.entity

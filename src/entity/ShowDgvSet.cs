@@ -1,4 +1,3 @@
-using Usb_can.domain;
 using Usb_can.entity;
 using Usb_can.lang;
 

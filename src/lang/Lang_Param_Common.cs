@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Usb_can.entity;
-using Usb_can.entity.id_system;
 using Usb_can.can_py;
 
 namespace Usb_can.lang
