@@ -217,7 +217,7 @@ namespace Usb_can
             this.btn_can3_set.Text = "配置";
             this.btn_can3_set.UseVisualStyleBackColor = true;
             this.btn_can3_set.Visible = false;
-            this.btn_can3_set.Click += new System.EventHandler(this.btn_can1_set_Click);
+            this.btn_can3_set.Click += new System.EventHandler(this.btn_set_can3_start_Click);
             // 
             // btn_set_can3_start
             // 
@@ -272,7 +272,7 @@ namespace Usb_can
             this.btn_can2_set.Text = "配置";
             this.btn_can2_set.UseVisualStyleBackColor = true;
             this.btn_can2_set.Visible = false;
-            this.btn_can2_set.Click += new System.EventHandler(this.btn_can1_set_Click);
+            this.btn_can2_set.Click += new System.EventHandler(this.btn_set_can2_start_Click);
             // 
             // btn_set_can2_start
             // 

@@ -598,6 +598,24 @@ namespace Usb_can
             {
                 return;
             }
+            // 出厂设置：各通道参数同 Form1_Load 新建的一样并全部停止，中继关闭，经全部停止的路径写入设备
+            DEV para = Form1.dEV_S.dEV_CFG_UNION.para;
+            para.can0 = new CAN(); para.can0.baud = new CAN_BAUD();
+            para.can1 = new CAN(); para.can1.baud = new CAN_BAUD();
+            para.can2 = new CAN(); para.can2.baud = new CAN_BAUD();
+            para.can3 = new CAN(); para.can3.baud = new CAN_BAUD();
+            para.can_repeater_dir = 0;
+            btn_set_canall_stop_Click(null, null);
+            // 全部停止失败时已显示原因，并重新启用了停止按钮
+            if (!btn_set_canall_stop.Enabled)
+            {
+                UtilParam.can_repeater_dir = 0;
+                if (UtilParam.can_qty == 2)
+                {
+                    form1_all.write_can_repeater_dir("未开启中继功能");
+                }
+                MessageBox.Show("已生效到设备");
+            }
         }
 
         private void btn_reset_Click(object sender, EventArgs e)

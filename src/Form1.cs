@@ -2140,14 +2140,19 @@ namespace Usb_can
                 UtilParam.enable_flag_send_prio = 1;
                 serial_.Write(id_dlc, 0, id_dlc.Length);
                 UtilParam.enable_flag_send_prio = 0;
-                // Both paths return null, so callers get no status from this method.
-                return null;
+                info.txt_tm = "复位完成";
+                info.color = Color.Green;
+                info.iscomplete = true;
+                return info;
             }
             catch (Exception ex)
             {
                 debug_Frm.show_debug_datac("form1>reset_c:ex" + ex.Message, 1);
                 UtilParam.enable_flag_send_prio = 0;
-                return null;
+                info.txt_tm = "复位失败";
+                info.color = Color.Red;
+                info.iscomplete = false;
+                return info;
             }
         }
 
