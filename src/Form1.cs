@@ -842,7 +842,8 @@ namespace Usb_can
             }
             else
             {
-                if (split_flag == 1)
+                // A held piece of a config reply (CFG_H1 first) is finished by ONE_CH_CFG_Data_Process.
+                if (split_flag == 1 && usb_temp_recv_frame[0] == UtilParam.CAN_QUEUE_FRAM_H1)
                 {
                     // The flag is cleared before the end byte is checked. A continuation that also
                     // lacks the end byte is therefore not stored, and the held piece is abandoned
@@ -877,8 +878,8 @@ namespace Usb_can
                 }
                 else
                 {
-                    // Chunks that start with neither marker and have no pending split are treated
-                    // as config replies. The split fields are shared with that path.
+                    // Chunks that start with neither marker and continue no CAN split are treated
+                    // as config replies or their continuation. The split fields are shared with that path.
                     ONE_CH_CFG_Data_Process(data, len);
                 }
             }

@@ -1,4 +1,5 @@
 using System.Threading;
+using Usb_can.can_py;
 using Usb_can.entity;
 using Usb_can.tool;
 using Xunit;
@@ -31,6 +32,25 @@ namespace Usb_can.Tests
                 Assert.Equal("AA BB CC ", d.data_str);
                 Assert.Null(show.DeQueue());
                 q.Clear();
+            });
+        }
+
+        [Fact]
+        public void A_config_reply_split_over_two_reads_is_still_taken()
+        {
+            Ui.Run(() =>
+            {
+                byte[] reply = new byte[533];
+                reply[0] = 0x49; reply[1] = 0x3B; reply[2] = 0x01; reply[5] = 0x20;
+                reply[531] = 0x45; reply[532] = 0x2E;
+                UtilParam.cfg_recv_data_flag = 0;
+                Ui.Call(Ui.Main, "Usb_Data_process", reply, 300);
+                byte[] rest = new byte[233];
+                System.Array.Copy(reply, 300, rest, 0, 233);
+                Ui.Call(Ui.Main, "Usb_Data_process", rest, 233);
+                Assert.Equal(1, UtilParam.cfg_recv_data_flag);
+                Assert.Equal(533, UtilParam.cfg_recv_data_len);
+                UtilParam.cfg_recv_data_flag = 0;
             });
         }
 
