@@ -15,9 +15,9 @@ namespace Usb_can.Tests
         /// Plugs in the stand-in, scans and opens it through the device manager, runs body on the UI
         /// thread, then closes the port and unplugs.
         /// </summary>
-        private static void Opened(Action<Adapter, Dev_manage_frm> body)
+        internal static void Opened(Action<Adapter, Dev_manage_frm> body, int model = 0)
         {
-            using (Adapter a = Adapter.Plug(model: 0))
+            using (Adapter a = Adapter.Plug(model: model))
             {
                 Dev_manage_frm dm = Ui.Main.dev_Manage_Frm;
                 Ui.Reset();
@@ -39,7 +39,7 @@ namespace Usb_can.Tests
         }
 
         /// <summary>Opened, with CAN0 and CAN1 started at 500 kbps and the grid cleared.</summary>
-        private static void Running(Action<Adapter> body)
+        internal static void Running(Action<Adapter> body)
         {
             Opened((a, dm) =>
             {
@@ -51,7 +51,7 @@ namespace Usb_can.Tests
         }
 
         /// <summary>Starts a channel as 确认 in its settings dialog does, at arb_int[arb].</summary>
-        private static void Start(Dev_manage_frm dm, int can, int arb)
+        internal static void Start(Dev_manage_frm dm, int can, int arb)
         {
             Can_set_frm d = new Can_set_frm(can, dm, Ui.Main, "");
             Ui.Field<ComboBox>(d, "cmb_arb_baud").SelectedIndex = arb;
@@ -59,7 +59,7 @@ namespace Usb_can.Tests
         }
 
         /// <summary>The grid's filled rows: channel|id|format|CAN type|direction|length|data.</summary>
-        private static List<string> Rows()
+        internal static List<string> Rows()
         {
             return Ui.Field<DataGridView>(Ui.Main, "dgv_data_info").Rows.Cast<DataGridViewRow>()
                 .Where(r => !string.IsNullOrEmpty("" + r.Cells[7].Value))
