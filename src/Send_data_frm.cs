@@ -651,10 +651,10 @@ namespace Usb_can
             buf_status = (byte)((UtilParam.buf_status) & 0x07);
             status_all_bus = (byte)((UtilParam.status_bus >> 2) & 0x03);
 
-            // The channel bit from byte 1 plus bits 2–3 of the control byte pick which 3-bit
-            // buffer field and which 2-bit bus field apply. 0 keeps the low CAN0 fields read
-            // above.
-            byte bus_sel = (byte)(((send_temp[1] >> 7) & 0x01) + ((send_temp[2] >> 2) & 0x03));
+            // The channel bit from byte 1 plus bit 3 of the control byte (bit 2 is the frame
+            // format) pick which 3-bit buffer field and which 2-bit bus field apply. 0 keeps the
+            // low CAN0 fields read above.
+            byte bus_sel = (byte)(((send_temp[1] >> 7) & 0x01) + ((send_temp[2] >> 2) & 0x02));
             if (bus_sel == 1)
             {
                 buf_status = (byte)((UtilParam.buf_status >> 3) & 0x07);

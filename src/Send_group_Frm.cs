@@ -671,10 +671,10 @@ namespace Usb_can
                 buf_status = (byte)((UtilParam.buf_status) & 0x7);
                 status_all_bus = (byte)((UtilParam.status_bus >> 2) & 0x03);
                 send_temp = send.frame;
-                // which_bus is read from bit 7 of header byte 1 and bits 2-3 of header byte 2 as
-                // written by send_frame_process. Its value, 0 to 3, picks which packed status
-                // fields apply below.
-                byte which_bus = (byte)((send_temp[1] >> 7 & 0x01) + (send_temp[2] >> 2 & 0x03));
+                // which_bus is read from bit 7 of header byte 1 and bit 3 of header byte 2 (bit 2
+                // is the frame format) as written by send_frame_process. Its value, 0 to 3, picks
+                // which packed status fields apply below.
+                byte which_bus = (byte)((send_temp[1] >> 7 & 0x01) + (send_temp[2] >> 2 & 0x02));
                 if (which_bus == 1)
                 {
                     buf_status = (byte)((UtilParam.buf_status >> 3) & 0x7);

@@ -222,14 +222,16 @@ namespace Adapter
             }
         }
 
-        /// <summary>配置应答：前后各20ms不写别的，免得和心跳、报文读在同一块里</summary>
+        /// <summary>
+        /// 配置应答：前后不写别的（协议要求至少20ms，这里取100ms，主机忙时也不会和心跳、报文读在同一块里）
+        /// </summary>
         static void Reply(byte[] b)
         {
             lock (io)
             {
-                Thread.Sleep(20);
+                Thread.Sleep(100);
                 Write(b);
-                Thread.Sleep(20);
+                Thread.Sleep(100);
             }
         }
 

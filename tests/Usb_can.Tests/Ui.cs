@@ -143,21 +143,25 @@ namespace Usb_can.Tests
 
         private static bool watching;
 
+        /// <summary>
+        /// Closes message boxes always, also while a handler's action runs (its own modal loop
+        /// ticks this timer again); handlers themselves are not entered twice.
+        /// </summary>
         private static void Watch()
         {
-            if (watching) return;
-            watching = true;
-            try
+            foreach (Form f in new List<Form>(OpenForms()))
             {
-                foreach (Form f in new List<Form>(OpenForms()))
+                if (f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm" && f.Visible)
                 {
-                    if (f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm" && f.Visible)
-                    {
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        lock (Messages) Messages.Add((string)text.GetValue(f));
-                        f.Close();
-                        continue;
-                    }
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    lock (Messages) Messages.Add((string)text.GetValue(f));
+                    f.Close();
+                    continue;
+                }
+                if (watching) continue;
+                watching = true;
+                try
+                {
                     Func<Form, bool>[] list;
                     lock (handlers) list = handlers.ToArray();
                     foreach (Func<Form, bool> h in list)
@@ -169,10 +173,10 @@ namespace Usb_can.Tests
                         }
                     }
                 }
-            }
-            finally
-            {
-                watching = false;
+                finally
+                {
+                    watching = false;
+                }
             }
         }
 
