@@ -45,6 +45,8 @@ namespace Usb_can.Tests
             {
                 Start(dm, 0, 12);
                 Start(dm, 1, 12);
+                // Rows still queued from before are shown first, then cleared.
+                Ui.Pump(300);
                 Ui.Main.clearDGV();
                 body(a);
             });
@@ -104,16 +106,7 @@ namespace Usb_can.Tests
         {
             Running(a =>
             {
-                Ui.Click(Ui.Main, "btn_send_data_Click");
-                Send_data_frm s = Ui.Main.send_Data_Frm;
-                Ui.Field<ComboBox>(s, "txt_chl").SelectedIndex = 0;
-                Ui.Field<ComboBox>(s, "cmb_can_type").SelectedIndex = 0;
-                Ui.Field<ComboBox>(s, "cmb_tx_ff").SelectedIndex = 0;
-                Ui.Field<ComboBox>(s, "cmb_dlc").Text = "3";
-                Ui.Field<TextBox>(s, "txt_send_id").Text = "123";
-                Ui.Field<TextBox>(s, "txt_send_data").Text = "01 02 03";
-                Ui.Field<TextBox>(s, "txt_send_cnt").Text = "3";
-                Ui.Field<TextBox>(s, "txt_int_tm").Text = "0";
+                Send_data_frm s = MainWindowTests.SendForm(0, 0, 0, "3", "123", "01 02 03", "3", "0");
                 Ui.Click(s, "btn_send_Click");
                 Ui.WaitUntil(() => Rows().Count >= 6, 5000);
                 s.Close();

@@ -37,6 +37,8 @@ namespace Usb_can.Tests
             Ui.Field<TextBox>(s, "txt_send_data").Text = data;
             Ui.Field<TextBox>(s, "txt_send_cnt").Text = cnt;
             Ui.Field<TextBox>(s, "txt_int_tm").Text = period;
+            Ui.Field<CheckBox>(s, "cb_id_increment").Checked = false;
+            Ui.Field<CheckBox>(s, "cb_data_increment").Checked = false;
             return s;
         }
 
@@ -46,6 +48,7 @@ namespace Usb_can.Tests
             AdapterTests.Opened((a, dm) =>
             {
                 for (int can = 0; can < 4; can++) AdapterTests.Start(dm, can, 12);
+                Ui.Pump(300);
                 Ui.Click(Ui.Main, "btn_clear_Click");
                 Inject(a, 4, "CAN0 123 01 02", "CAN1 1ABCDE FD 11", "CAN2 7FF RTR", "CAN3 10 FD BRS 00 01 02 03 04 05 06 07 08");
                 Assert.Equal(new[]
