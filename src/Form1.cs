@@ -2404,7 +2404,7 @@ namespace Usb_can
 
                     //region[获取被选中行】
                     int rowIndex = selectedRows.Index;//
-                    String hex_str = dgv_data_info.Rows[rowIndex].Cells[9].Value.ToString();
+                    String hex_str = "" + dgv_data_info.Rows[rowIndex].Cells[9].Value;
                     Data_desc_frm dd_Desc_Frm = new Data_desc_frm(hex_str);
                     dd_Desc_Frm.ShowDialog();
                     //endregion
