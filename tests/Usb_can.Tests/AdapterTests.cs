@@ -39,7 +39,7 @@ namespace Usb_can.Tests
         }
 
         /// <summary>Opened, with CAN0 and CAN1 started at 500 kbps and the grid cleared.</summary>
-        private static void Running(Action<Adapter> body)
+        internal static void Running(Action<Adapter> body)
         {
             Opened((a, dm) =>
             {

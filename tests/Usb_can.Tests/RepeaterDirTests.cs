@@ -7,6 +7,26 @@ namespace Usb_can.Tests
     public class RepeaterDirTests
     {
         [Fact]
+        public void Relay_CAN0_to_CAN1_set_through_the_dialog_reaches_the_adapter()
+        {
+            AdapterTests.Running(a =>
+            {
+                Label lb = Ui.Field<Label>(Ui.Main, "lb_can_repeater_dir");
+                Assert.Equal("未开启中继功能", lb.Text);
+                Ui.OnDialog<Can_repeater_dir_frm>(d =>
+                {
+                    Ui.Field<ComboBox>(d, "cmb_repeater_dir").SelectedIndex = 1;
+                    Ui.Click(d, "btn_confirm_Click");
+                });
+                Ui.Click(Ui.Main, "lb_can_repeater_dir_Click");
+                Assert.Equal("中继(CAN0到CAN1)", lb.Text);
+                Assert.Equal(1, a.Settings().can_repeater_dir);
+                a.Send("CAN0 123 01 02");
+                Assert.True(a.WaitLine("relay CAN0>CAN1 123", 5000));
+            });
+        }
+
+        [Fact]
         public void Failed_write_reports_and_keeps_the_direction()
         {
             Form1 f = Ui.Main;
