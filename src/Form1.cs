@@ -2153,7 +2153,7 @@ namespace Usb_can
 
         public void upg_close(object sender, FormClosedEventArgs e)
         {
-
+            set_lcon_use_old();
         }
 
         private void tsm_upg_Click(object sender, EventArgs e)
