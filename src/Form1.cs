@@ -1705,7 +1705,7 @@ namespace Usb_can
                         string title_show = "序号,时间标识,源通道,帧ID,帧类型,帧格式,CAN类型,方向,长度,数据";
                         // The file name includes the time and the running cnt_file_save_create
                         // number, so two files made in the same second still differ.
-                        real_file_url = UtilParam.real_time_addr + "\\export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
+                        real_file_url = UtilParam.real_time_addr + Path.DirectorySeparatorChar + "export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
                         fs = new FileStream(real_file_url, FileMode.Create, FileAccess.Write);//创建写入文件  
                         sr = new StreamWriter(fs);
 
@@ -2350,7 +2350,7 @@ namespace Usb_can
                     fs.Close();
                 }
                 string title_show = "序号,时间标识,源通道,帧ID,帧类型,帧格式,CAN类型,方向,长度,数据";
-                real_file_url = UtilParam.real_time_addr + "\\export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
+                real_file_url = UtilParam.real_time_addr + Path.DirectorySeparatorChar + "export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
                 fs = new FileStream(real_file_url, FileMode.Create, FileAccess.Write);//创建写入文件  
                 sr = new StreamWriter(fs);
 
@@ -3338,7 +3338,7 @@ namespace Usb_can
                     }
                     UtilParam.real_time_addr = folderBrowserDialog.SelectedPath;
                     string title_show = "序号,时间标识,源通道,帧ID,帧类型,帧格式,CAN类型,方向,长度,数据";
-                    real_file_url = UtilParam.real_time_addr + "\\export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
+                    real_file_url = UtilParam.real_time_addr + Path.DirectorySeparatorChar + "export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
                     fs = new FileStream(real_file_url, FileMode.Create, FileAccess.Write);//创建写入文件  
                     sr = new StreamWriter(fs);
 
