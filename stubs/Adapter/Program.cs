@@ -523,6 +523,7 @@ namespace Adapter
             else if (w[0] == "mute")
             {
                 mute = w[1] == "on";
+                Log(line);
             }
             else if (w[0] == "state")
             {
@@ -530,6 +531,7 @@ namespace Adapter
                 state[c] = byte.Parse(w[2]);
                 tx_err[c] = byte.Parse(w[3]);
                 rx_err[c] = byte.Parse(w[4]);
+                Log(line);
             }
             else if (w[0].StartsWith("CAN"))
             {

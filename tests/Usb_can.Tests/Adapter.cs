@@ -77,8 +77,17 @@ namespace Usb_can.Tests
         /// <summary>A line on the stand-in's standard input (a frame to receive, dump, state, mute).</summary>
         public void Send(string line)
         {
+            int before = Lines.FindAll(l => l == line).Count;
             process.StandardInput.WriteLine(line);
             process.StandardInput.Flush();
+            // mute and state print themselves once applied: wait for that, so what follows sees them.
+            if (line.StartsWith("mute") || line.StartsWith("state"))
+            {
+                lock (lines)
+                {
+                    while (lines.FindAll(l => l == line).Count == before && Monitor.Wait(lines, 5000)) { }
+                }
+            }
         }
 
         /// <summary>All lines it printed so far.</summary>

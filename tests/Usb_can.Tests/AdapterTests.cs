@@ -15,9 +15,9 @@ namespace Usb_can.Tests
         /// Plugs in the stand-in, scans and opens it through the device manager, runs body on the UI
         /// thread, then closes the port and unplugs.
         /// </summary>
-        internal static void Opened(Action<Adapter, Dev_manage_frm> body, int model = 0)
+        internal static void Opened(Action<Adapter, Dev_manage_frm> body, int model = 0, string bus = null)
         {
-            using (Adapter a = Adapter.Plug(model: model))
+            using (Adapter a = Adapter.Plug(model: model, bus: bus))
             {
                 Dev_manage_frm dm = Ui.Main.dev_Manage_Frm;
                 Ui.Reset();
@@ -28,6 +28,11 @@ namespace Usb_can.Tests
                         Ui.Click(dm, "btn_scan_set_Click");
                         Assert.Equal(1, dm.open_con_port(a.Port, 0));
                         body(a, dm);
+                    }
+                    catch (Exception e)
+                    {
+                        // What the stand-in saw and the messages shown tell why a run failed.
+                        throw new Exception(e.Message + "\n--- stand-in:\n" + string.Join("\n", a.Lines) + "\n--- messages:\n" + string.Join("\n", Ui.Messages), e);
                     }
                     finally
                     {

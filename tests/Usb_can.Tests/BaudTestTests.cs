@@ -9,27 +9,6 @@ namespace Usb_can.Tests
     /// <summary>工具 > 波特率探测 against the stand-in's bus.</summary>
     public class BaudTestTests
     {
-        /// <summary>Scans and opens the plugged stand-in through the device manager, runs body on the UI thread, closes the port.</summary>
-        internal static void Opened(Adapter a, Action<Dev_manage_frm> body)
-        {
-            Dev_manage_frm dm = Ui.Main.dev_Manage_Frm;
-            Ui.Reset();
-            Ui.Run(() =>
-            {
-                try
-                {
-                    Ui.Click(dm, "btn_scan_set_Click");
-                    Assert.Equal(1, dm.open_con_port(a.Port, 0));
-                    body(dm);
-                }
-                finally
-                {
-                    dm.btn_close_ser_m(0);
-                    Ui.Main.close_rev_by_my_t();
-                }
-            });
-        }
-
         /// <summary>Runs detection on CAN0; returns the rows (rate, status) and the result line.</summary>
         private static string[][] Detect(out string result)
         {
@@ -53,32 +32,29 @@ namespace Usb_can.Tests
         public void Detection_finds_the_bus_rate_and_marks_a_silent_adapter()
         {
             int[] rates = UtilParam.arb_int;
-            using (Adapter a = Adapter.Plug(bus: "250,250"))
+            AdapterTests.Opened((a, dm) =>
             {
-                Opened(a, dm =>
+                try
                 {
-                    try
-                    {
-                        string result;
-                        string[][] rows = Detect(out result);
-                        Assert.Equal(rates.Length, rows.Length);
-                        Assert.All(rows, r => Assert.Equal(r[0] == "250kbps" ? "成功" : "失败", r[1]));
-                        Assert.Equal("探测到波特率：250kbps", result);
+                    string result;
+                    string[][] rows = Detect(out result);
+                    Assert.Equal(rates.Length, rows.Length);
+                    Assert.All(rows, r => Assert.Equal(r[0] == "250kbps" ? "成功" : "失败", r[1]));
+                    Assert.Equal("探测到波特率：250kbps", result);
 
-                        // 不应答时每个速率等约1 s：只试两个
-                        a.Send("mute on");
-                        UtilParam.arb_int = new int[] { 250, 500 };
-                        rows = Detect(out result);
-                        Assert.Equal(2, rows.Length);
-                        Assert.All(rows, r => Assert.Equal("无应答", r[1]));
-                        Assert.Equal("未探测到波特率", result);
-                    }
-                    finally
-                    {
-                        UtilParam.arb_int = rates;
-                    }
-                });
-            }
+                    // 不应答时每个速率等约1 s：只试两个
+                    a.Send("mute on");
+                    UtilParam.arb_int = new int[] { 250, 500 };
+                    rows = Detect(out result);
+                    Assert.Equal(2, rows.Length);
+                    Assert.All(rows, r => Assert.Equal("无应答", r[1]));
+                    Assert.Equal("未探测到波特率", result);
+                }
+                finally
+                {
+                    UtilParam.arb_int = rates;
+                }
+            }, bus: "250,250");
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Usb_can.can_py;
 using Xunit;
@@ -13,23 +11,10 @@ namespace Usb_can.Tests
     /// </summary>
     public class ChannelDialogTests
     {
-        /// <summary>AdapterTests' Opened: the stand-in (model 0, two CAN FD channels) scanned and opened.</summary>
-        private static void Opened(Action<Adapter, Dev_manage_frm> body)
-        {
-            try
-            {
-                typeof(AdapterTests).GetMethod("Opened", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { body });
-            }
-            catch (TargetInvocationException e)
-            {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-            }
-        }
-
         [Fact]
         public void A_filter_set_on_CAN0_reaches_the_adapter_and_drops_other_ids()
         {
-            Opened((a, dm) =>
+            AdapterTests.Opened((a, dm) =>
             {
                 Can_set_frm s = new Can_set_frm(0, dm, Ui.Main, "");
                 Ui.Field<CheckBox>(s, "cb_filter").Checked = true;
@@ -51,7 +36,7 @@ namespace Usb_can.Tests
         [Fact]
         public void Calculator_text_pasted_into_the_channel_settings_starts_it_at_those_rates()
         {
-            Opened((a, dm) =>
+            AdapterTests.Opened((a, dm) =>
             {
                 Can_set_frm s = new Can_set_frm(0, dm, Ui.Main, "");
                 Ui.OnDialog<CalForm>(c =>
@@ -76,7 +61,7 @@ namespace Usb_can.Tests
         [Fact]
         public void Start_all_starts_both_channels_and_after_a_failed_write_puts_the_flags_back()
         {
-            Opened((a, dm) =>
+            AdapterTests.Opened((a, dm) =>
             {
                 Can_set_all_frm d = new Can_set_all_frm(0, dm, Ui.Main, a.Port, 0);
                 d.Show();

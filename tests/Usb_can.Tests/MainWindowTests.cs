@@ -109,7 +109,8 @@ namespace Usb_can.Tests
                     List<string[]> rows = show(n);
                     c.Item2();
                     Assert.True(n > 0);
-                    Assert.Equal(all.Where(c.Item3).Select(r => string.Join("|", r.Skip(1))), rows.Select(r => string.Join("|", r.Skip(1))));
+                    // Rx of the sent frame may come before or after the injected ones: compare as sets.
+                    Assert.Equal(all.Where(c.Item3).Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r), rows.Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r));
                 }
 
                 // 合并相同ID: one row per id and direction.

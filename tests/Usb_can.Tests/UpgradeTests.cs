@@ -36,26 +36,22 @@ namespace Usb_can.Tests
         [Fact]
         public void A_file_goes_in_blocks_with_its_crc_and_the_adapter_reopens()
         {
-            using (Adapter a = Adapter.Plug())
+            AdapterTests.Opened((a, dm) =>
             {
-                BaudTestTests.Opened(a, dm =>
-                {
-                    string file = Bin(1300);
-                    byte[] image = new byte[1536];
-                    File.ReadAllBytes(file).CopyTo(image, 0);
-                    byte[] crc = CRC.CRC16(image);
-                    Assert.Equal("升级完成", Upgrade(a, file));
-                    Assert.True(a.WaitLine("fw image 1536 bytes crc16=" + (crc[0] | crc[1] << 8).ToString("X4"), 3000));
-                    Assert.True(Form1.serial_.IsOpen);
-                    Assert.Equal("状态：设备正常通讯中...", Ui.Field<Label>(dm, "lb_status").Text);
-                });
-            }
+                string file = Bin(1300);
+                byte[] image = new byte[1536];
+                File.ReadAllBytes(file).CopyTo(image, 0);
+                byte[] crc = CRC.CRC16(image);
+                Assert.Equal("升级完成", Upgrade(a, file));
+                Assert.True(a.WaitLine("fw image 1536 bytes crc16=" + (crc[0] | crc[1] << 8).ToString("X4"), 3000));
+                Assert.True(Form1.serial_.IsOpen);
+                Assert.Equal("状态：设备正常通讯中...", Ui.Field<Label>(dm, "lb_status").Text);
+            });
         }
 
         [Fact]
         public void No_file_is_refused_and_an_unacked_block_stops_the_upgrade()
         {
-            // 消息框须在对话框的处理之外弹出，才会被记录并关闭
             Ui.Reset();
             Ui.Run(() =>
             {
@@ -65,14 +61,11 @@ namespace Usb_can.Tests
                 }
             });
             Assert.Contains("请先选择固件文件!", Ui.Messages);
-            using (Adapter a = Adapter.Plug())
+            AdapterTests.Opened((a, dm) =>
             {
-                BaudTestTests.Opened(a, dm =>
-                {
-                    a.Send("mute on");
-                    Assert.Equal("升级失败(第0块)", Upgrade(a, Bin(1300)));
-                });
-            }
+                a.Send("mute on");
+                Assert.Equal("升级失败(第0块)", Upgrade(a, Bin(1300)));
+            });
         }
     }
 }
