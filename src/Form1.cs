@@ -3722,7 +3722,7 @@ namespace Usb_can
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.vendor-site.example/");
+                open_url("https://www.vendor-site.example/");
             }
             catch (Exception er)
             {
@@ -3734,11 +3734,26 @@ namespace Usb_can
         {
             try
             {
-                System.Diagnostics.Process.Start("http://203.0.113.10/download/user/ZALDETEC/UCANFD/MANUAL");
+                open_url("http://203.0.113.10/download/user/ZALDETEC/UCANFD/MANUAL");
             }
             catch (Exception er)
             {
                 MessageBox.Show("打开失败");
+            }
+        }
+
+        /// <summary>
+        /// 用浏览器打开网址；Mono 在 Linux 上打不开网址（Process.Start 抛 Win32Exception），改交给 xdg-open
+        /// </summary>
+        private void open_url(String url)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                System.Diagnostics.Process.Start("xdg-open", url);
             }
         }
 
