@@ -3249,7 +3249,8 @@ namespace Usb_can
             }
             try
             {
-                byte[] b = dEV_S.dEV_CFG_UNION.para.Serialize();
+                // 存本地配置：连接后其通道与 dEV_S 的是同一对象，未连接时仍是启动时读入的，不被默认值覆盖
+                byte[] b = dEV_S_local.dEV_CFG_UNION.para.Serialize();
                 // This is the hex text that Form1_Load checks against the serialized config length
                 // on the next start.
                 String res = FormatConvert.ByteToHexStr(b, b.Length);

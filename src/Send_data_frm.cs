@@ -123,7 +123,7 @@ namespace Usb_can
                 txt_chl.Enabled = true;
             }
 
-            if( entity.Send_Data_E_all.chl>txt_chl.SelectedIndex)
+            if( entity.Send_Data_E_all.chl>=UtilParam.can_qty)
             {
                 entity.Send_Data_E_all.chl = 0;
             }
