@@ -3249,7 +3249,8 @@ namespace Usb_can
             }
             try
             {
-                byte[] b = dEV_S.dEV_CFG_UNION.para.Serialize();
+                // 存本地配置：连接后其通道与 dEV_S 的是同一对象，未连接时仍是启动时读入的，不被默认值覆盖
+                byte[] b = dEV_S_local.dEV_CFG_UNION.para.Serialize();
                 // This is the hex text that Form1_Load checks against the serialized config length
                 // on the next start.
                 String res = FormatConvert.ByteToHexStr(b, b.Length);
@@ -3722,7 +3723,7 @@ namespace Usb_can
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.vendor-site.example/");
+                open_url("https://www.vendor-site.example/");
             }
             catch (Exception er)
             {
@@ -3734,11 +3735,26 @@ namespace Usb_can
         {
             try
             {
-                System.Diagnostics.Process.Start("http://203.0.113.10/download/user/ZALDETEC/UCANFD/MANUAL");
+                open_url("http://203.0.113.10/download/user/ZALDETEC/UCANFD/MANUAL");
             }
             catch (Exception er)
             {
                 MessageBox.Show("打开失败");
+            }
+        }
+
+        /// <summary>
+        /// 用浏览器打开网址；Mono 在 Linux 上打不开网址（Process.Start 抛 Win32Exception），改交给 xdg-open
+        /// </summary>
+        private void open_url(String url)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                System.Diagnostics.Process.Start("xdg-open", url);
             }
         }
 
