@@ -20,6 +20,11 @@ namespace Usb_can.Tests
             using (Adapter a = Adapter.Plug(model: model, bus: bus))
             {
                 Dev_manage_frm dm = Ui.Main.dev_Manage_Frm;
+                // Each test starts from the channel settings of a fresh start (Form1_Load's), not
+                // from what an earlier test stored locally (filters, custom rates).
+                DEV local = Form1.dEV_S_local.dEV_CFG_UNION.para;
+                local.can0 = new CAN(); local.can1 = new CAN(); local.can2 = new CAN(); local.can3 = new CAN();
+                local.can0.baud = new CAN_BAUD(); local.can1.baud = new CAN_BAUD(); local.can2.baud = new CAN_BAUD(); local.can3.baud = new CAN_BAUD();
                 Ui.Reset();
                 Ui.Run(() =>
                 {
@@ -38,6 +43,9 @@ namespace Usb_can.Tests
                     {
                         dm.btn_close_ser_m(0);
                         Ui.Main.close_rev_by_my_t();
+                        // Frames still on their way are shown now, not in the next test's grid.
+                        Ui.Main.update_scroll_data_ttt();
+                        Ui.Pump(300);
                     }
                 });
             }
