@@ -200,5 +200,23 @@ namespace Usb_can.Tests
                 s.Close();
             });
         }
+
+        [Fact]
+        public void Debug_button_shows_lines_logged_from_another_thread()
+        {
+            Ui.Run(() =>
+            {
+                Debug_Frm d = Ui.Main.debug_Frm;
+                System.Threading.Thread t = new System.Threading.Thread(() => d.show_debug_datac("from the receive side", 1));
+                t.Start();
+                t.Join();
+                Ui.Click(Ui.Main, "btn_test_Click");
+                TextBox log = Ui.Field<TextBox>(d, "txt_debug");
+                Assert.True(Ui.WaitUntil(() => log.Text.Contains("from the receive side"), 2000));
+                // Closing only hides it, so the Debug button shows it again.
+                d.Close();
+                Assert.False(d.IsDisposed);
+            });
+        }
     }
 }
