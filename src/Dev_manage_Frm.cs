@@ -90,10 +90,11 @@ namespace Usb_can
                 lb_status.Text = "通道3,已启动.";
                 lb_status.ForeColor = Color.Blue;
             }
-            //更换启停状态
+            //更换启停状态；按通道的启用标志判断（Mono 在模态对话框期间把本窗口控件的 Enabled 读为 false）
+            DEV para = Form1.dEV_S.dEV_CFG_UNION.para;
             if (UtilParam.can_qty == 1)
             {
-                if (btn_set_can0_stop.Enabled)
+                if (para.can0.enable_flag_no == 1)
                 {
                     btn_set_canall_start.Enabled = false; btn_set_canall_stop.Enabled = true;
                 }
@@ -104,7 +105,7 @@ namespace Usb_can
             }
             else if (UtilParam.can_qty == 2)
             {
-                if (btn_set_can0_stop.Enabled && btn_set_can1_stop.Enabled)
+                if (para.can0.enable_flag_no == 1 && para.can1.enable_flag_no == 1)
                 {
                     btn_set_canall_start.Enabled = false; btn_set_canall_stop.Enabled = true;
                 }
@@ -114,7 +115,7 @@ namespace Usb_can
                 }
             }else if (UtilParam.can_qty == 4)
         {
-                if (btn_set_can0_stop.Enabled && btn_set_can1_stop.Enabled&& btn_set_can2_stop.Enabled && btn_set_can3_stop.Enabled)
+                if (para.can0.enable_flag_no == 1 && para.can1.enable_flag_no == 1 && para.can2.enable_flag_no == 1 && para.can3.enable_flag_no == 1)
                 {
                     btn_set_canall_start.Enabled = false; btn_set_canall_stop.Enabled = true;
                 }
@@ -146,15 +147,8 @@ namespace Usb_can
             lb_status.Text = "通道3,已启动.";
             lb_status.ForeColor = Color.Blue;
             lb_status.Text = "通道已全部启动.";
-            //更换启停状态
-            if (btn_set_can0_stop.Enabled && btn_set_can1_stop.Enabled && btn_set_can2_stop.Enabled && btn_set_can3_stop.Enabled)
-            {
-                btn_set_canall_start.Enabled = false; btn_set_canall_stop.Enabled = true;
-            }
-            else
-            {
-                btn_set_canall_start.Enabled = true; btn_set_canall_stop.Enabled = false;
-            }
+            //更换启停状态：上面刚把四个通道都设为已启动
+            btn_set_canall_start.Enabled = false; btn_set_canall_stop.Enabled = true;
             
         }
         private void cmb_index_SelectedIndexChanged(object sender, EventArgs e)

@@ -223,6 +223,11 @@ namespace Usb_can
                     MessageBox.Show("数据输入违法！");
                     return;
                 }
+                if (txt_send_id.Text.Equals(""))
+                {
+                    MessageBox.Show("ID ERR");
+                    return;
+                }
                 UtilParam.is_continue_send = 0;
                 UInt64 send_cnt = 0;
                 // "-1" means continuous: the total is 0 and is_continue_send is 1. Any other text
@@ -362,11 +367,6 @@ namespace Usb_can
             // cmb_dlc takes no typed keys, so its text always comes from the length list.
             send.dlc = (Byte)Convert.ToInt16(cmb_dlc.Text);
 
-            if (txt_send_id.Text.Equals(""))
-            {
-                MessageBox.Show("ID ERR");
-                return;
-            }
             Char[] data = txt_send_id.Text.ToArray();
             send.id = 0;
             // Each hex digit shifts the ID left 4 bits. "1A" gives 0x1A. The text box allows at

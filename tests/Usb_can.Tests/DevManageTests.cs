@@ -85,6 +85,33 @@ namespace Usb_can.Tests
         }
 
         [Fact]
+        public void Stop_all_is_offered_once_every_channel_is_started_through_its_modal_dialog_and_stops_them()
+        {
+            AdapterTests.Opened((a, dm) =>
+            {
+                // Shown as from the main window's menu, so its dialogs run modal over it.
+                Ui.Click(Ui.Main, "btn_dev_manage_Click");
+                try
+                {
+                    foreach (string button in new[] { "btn_set_can0_start", "btn_set_can1_start" })
+                    {
+                        Ui.OnDialog<Can_set_frm>(d => Ui.Click(d, "btn_confirm_Click"));
+                        Ui.Call(Ui.Field<Button>(dm, button), "OnClick", EventArgs.Empty);
+                    }
+                    Assert.True(Ui.Field<Button>(dm, "btn_set_canall_stop").Enabled);
+                    Assert.False(Ui.Field<Button>(dm, "btn_set_canall_start").Enabled);
+                    Ui.Call(Ui.Field<Button>(dm, "btn_set_canall_stop"), "OnClick", EventArgs.Empty);
+                    Assert.True(a.WaitLine("stop CAN1", 2000));
+                    Assert.True(a.WaitLine("stop CAN0", 2000));
+                }
+                finally
+                {
+                    dm.Hide();
+                }
+            });
+        }
+
+        [Fact]
         public void Reset_resets_the_adapter_and_shows_the_result()
         {
             AdapterTests.Opened((a, dm) =>

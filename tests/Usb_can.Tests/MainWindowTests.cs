@@ -182,6 +182,17 @@ namespace Usb_can.Tests
                 Ui.Click(s, "btn_send_Click");
                 Assert.Equal("数据输入违法！", Ui.Messages.Last());
                 Assert.Equal(0, s.is_run);
+                // After a send, an empty ID starts nothing: the frame built before is not sent again.
+                Ui.Field<TextBox>(s, "txt_send_data").Text = "01";
+                Ui.Click(s, "btn_send_Click");
+                Assert.True(a.WaitLine("host>CAN0", 3000));
+                Ui.WaitUntil(() => s.is_run == 0, 3000);
+                Ui.Field<TextBox>(s, "txt_send_id").Text = "";
+                Ui.Click(s, "btn_send_Click");
+                Assert.Equal("ID ERR", Ui.Messages.Last());
+                Ui.Pump(500);
+                Assert.Single(a.Lines, l => l.StartsWith("host>CAN0"));
+                Assert.Equal(0, s.is_run);
                 s.Close();
             });
         }
