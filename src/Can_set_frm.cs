@@ -410,6 +410,7 @@ namespace Usb_can
             // The filter dialog is modal and receives this dialog's channel number.
             Can_filter_frm filter_set = new Can_filter_frm(this.can_type_all);
             filter_set.ShowDialog();
+            filter_set.Dispose();
         }
 
         private void btn_cal_Click(object sender, EventArgs e)

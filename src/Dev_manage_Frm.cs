@@ -303,8 +303,9 @@ namespace Usb_can
 
                 bool enable = true;
 
-                // Channels 0 and 1 are forced to 0 here, so the checks below always show them as
-                // stopped. Channels 2 and 3 follow what the device reported.
+                // getReadDevByUart has already taken every channel from the local settings, with
+                // its enable flag cleared; channels 0 and 1 are cleared here once more, so the
+                // checks below show all channels as stopped.
                 Form1.dEV_S.dEV_CFG_UNION.para.can0.enable_flag_no = 0;
                 Form1.dEV_S.dEV_CFG_UNION.para.can1.enable_flag_no = 0;
                 if (Form1.dEV_S.dEV_CFG_UNION.para.can0.enable_flag_no == 1)//启动状态按钮切换

@@ -525,17 +525,19 @@ namespace Usb_can
                     byte[] b = dEV_S_local.dEV_CFG_UNION.para.Serialize();
                     // The .dc file stores each config byte as two hex characters, so an N-byte
                     // config needs exactly 2N characters. Lines are joined before the check, so
-                    // the newline WriteLine adds on close does not change the length.
-                    if (b.Length != readStr.Length / 2)
-                        return;
-                    byte[] b_temp_c = new byte[b.Length];
-                    String[] res_str_arr_t = Util.SplitByLen(readStr, 2);
-                    for (int i = 0; i < b.Length; i++)
+                    // the newline WriteLine adds on close does not change the length. A file of
+                    // another length is skipped and the defaults stay.
+                    if (b.Length == readStr.Length / 2)
                     {
-                        byte[] b_strc2 = FormatConvert.StrToHexByte(res_str_arr_t[i]);
-                        b_temp_c[i] = b_strc2[0];
+                        byte[] b_temp_c = new byte[b.Length];
+                        String[] res_str_arr_t = Util.SplitByLen(readStr, 2);
+                        for (int i = 0; i < b.Length; i++)
+                        {
+                            byte[] b_strc2 = FormatConvert.StrToHexByte(res_str_arr_t[i]);
+                            b_temp_c[i] = b_strc2[0];
+                        }
+                        dEV_S_local.dEV_CFG_UNION.para = dEV_S_local.dEV_CFG_UNION.para.Desserialize(b_temp_c);
                     }
-                    dEV_S_local.dEV_CFG_UNION.para = dEV_S_local.dEV_CFG_UNION.para.Desserialize(b_temp_c);
                 }
             }
             catch (Exception er)
@@ -714,7 +716,9 @@ namespace Usb_can
         {
             int k_temp = 0;
             int i_t = 0;
-            if (data[0] == UtilParam.CAN_QUEUE_FRAM_H1)
+            // A held config reply (CFG_H1 first) is continued by ONE_CH_CFG_Data_Process even when
+            // the next piece happens to start with CAN_QUEUE_FRAM_H1.
+            if (data[0] == UtilParam.CAN_QUEUE_FRAM_H1 && !(split_flag == 1 && usb_temp_recv_frame[0] == UtilParam.CFG_H1))
             {
                 if (data[len - 1] == UtilParam.CAN_QUEUE_FRAM_E1)
                 {
@@ -727,9 +731,9 @@ namespace Usb_can
                         k_temp = usb_recv_q._nTail;
                         for (i_t = 0; i_t < len; i_t++)
                         {
-                            // A heartbeat is only tested for where a full heartbeat still fits
-                            // before the end of the chunk. Bytes closer to the end than that are
-                            // always copied as CAN data.
+                            // A heartbeat is only tested for where a full heartbeat (of the
+                            // model's length) still fits before the end of the chunk. Bytes
+                            // closer to the end than that are always copied as CAN data.
                             if ((len >= i_t + UtilParam.HEART_FRAME_LEN))
                             {
 
@@ -771,7 +775,8 @@ namespace Usb_can
                                 }
                                 else
                                 {
-                                    if (data[i_t] == UtilParam.CAN_QUEUE_FRAM_H1 &&
+                                    if (len >= i_t + UtilParam.HEART_FRAME2_LEN &&
+                                    data[i_t] == UtilParam.CAN_QUEUE_FRAM_H1 &&
                                     data[i_t + 1] == 0xfe &&
                                     data[i_t + UtilParam.HEART_FRAME2_LEN - 1] == UtilParam.CAN_QUEUE_FRAM_E1)
                                     {   //心跳
@@ -933,6 +938,11 @@ namespace Usb_can
                             return;
                         }
                     }
+                    else
+                    {
+                        // A middle piece: the reply is held until a piece ends with the end pair.
+                        return;
+                    }
                 }
             }
             UtilParam.cfg_recv_data_len = split_offset;
@@ -1089,8 +1099,8 @@ namespace Usb_can
                         retData_len = (byte)((data0 & 0x7f) + UtilParam.CAN_QUEUE_FRAM_BRS_ID_E1_LEN);
                         if (data0 == 0xff)
                         {
-                            //心跳帧
-                            retData_len = 12;
+                            //心跳帧：8个速率字节、总线状态、缓存状态、4个错误计数和帧尾
+                            retData_len = UtilParam.HEART_FRAME_LEN - 2;
                             heart_buf_index = 1;
                         }
                         for (i_frame = 0; i_frame < retData_len; i_frame++)
@@ -1536,9 +1546,9 @@ namespace Usb_can
                     }
                     if (UtilParam.id_is_auto_increment)
                     {
-                        // frame[3] keeps its existing bits and ORs in bits 24 and up of the
-                        // counter, so the CAN FD flag in bit 7 is kept.
-                        frame[3] = (byte)((UtilParam.can_id_increment >> 24) | frame[3]);
+                        // frame[3] keeps only its CAN FD flag in bit 7 and takes bits 24 and up
+                        // of the counter.
+                        frame[3] = (byte)((UtilParam.can_id_increment >> 24) | (frame[3] & 0x80));
                         frame[4] = (byte)((UtilParam.can_id_increment >> 16));
                         frame[5] = (byte)((UtilParam.can_id_increment >> 8));
                         frame[6] = (byte)(UtilParam.can_id_increment);
@@ -1758,7 +1768,8 @@ namespace Usb_can
             pointc = 0;
             byte[] id = new byte[4];
             byte[] id_c = new byte[4];
-            byte[] b_return_all = new byte[1024];
+            // Room for the four 512-byte blocks of the largest (8-channel) read.
+            byte[] b_return_all = new byte[2048];
             if (UtilParam.can_qty == 1 || UtilParam.can_qty == 2)
             {
                 write_len = 0;
@@ -1799,9 +1810,10 @@ namespace Usb_can
              0x45,
             
             0x2E};
-                    // The reply flag is cleared before the request is sent, so only a reply to
-                    // this request ends the wait below.
+                    // The reply flag and length are cleared before the request is sent, so only a
+                    // reply to this request ends the wait below and passes the length check.
                     UtilParam.cfg_recv_data_flag = 0;
+                    UtilParam.cfg_recv_data_len = 0;
                     if (!serial_.IsOpen)
                     {
                         serial_.Open();
@@ -3278,6 +3290,9 @@ namespace Usb_can
                 System.Console.Write(er.Message);
             }
 
+            // Real-time saving is stopped as unticking does, so the CSV writer is flushed and
+            // closed before the process is killed.
+            cb_rtime_save_file.Checked = false;
             if (serial_ != null)
             {
                 // The reset command goes out while the port is still open, just before the process
@@ -3525,8 +3540,9 @@ namespace Usb_can
             }
             else
             {
-                // An empty box turns the length filter off. Any other text must be a whole number.
-                FilterByDgv.dlc_filter = Convert.ToInt32(txt_dlc_filter.Text);
+                // An empty box turns the length filter off, and so does text that is no whole
+                // number (pasted).
+                int.TryParse(txt_dlc_filter.Text, out FilterByDgv.dlc_filter);
             }
 
         }
@@ -3682,7 +3698,7 @@ namespace Usb_can
 
         private void lb_can_repeater_dir_Click(object sender, EventArgs e)
         {
-            if (!lb_can_repeater_dir.Equals(""))
+            if (!lb_can_repeater_dir.Text.Equals(""))
             {
                 Can_repeater_dir_frm can_Repeater_Dir_Frm = new Can_repeater_dir_frm(this);
                 can_Repeater_Dir_Frm.ShowDialog();

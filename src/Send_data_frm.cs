@@ -255,9 +255,9 @@ namespace Usb_can
 
                 UtilParam.SEND_CNT_TOTAL = send_cnt;
 
-                // A period of 0 means no timer: the send methods pace by device buffer level
-                // instead.
-                int_tm_i = Convert.ToInt32(txt_int_tm.Text); //发送周期从此处获取
+                // A period of 0 (or an empty box) means no timer: the send methods pace by device
+                // buffer level instead.
+                int_tm_i = txt_int_tm.Text.Equals("") ? 0 : Convert.ToInt32(txt_int_tm.Text); //发送周期从此处获取
 
                 if (cb_id_increment.Checked)
                 {
@@ -323,7 +323,7 @@ namespace Usb_can
                 cb_data_increment.Enabled = status;
 
                 // Without CANFD hardware, protocol and BRS are pinned to CAN and 不加速. On CANFD
-                // hardware the frame-type box stays disabled here.
+                // hardware the frame-type box stays disabled here while the protocol is CANFD.
                 if (UtilParam.is_canfd == 0)
                 {
                     cmb_can_type.SelectedIndex = 0;
@@ -331,7 +331,7 @@ namespace Usb_can
                     cmb_brs.SelectedIndex = 0;
                     cmb_brs.Enabled = false;
                 }
-                else
+                else if (cmb_can_type.SelectedIndex != 0)
                 {
                     cmb_tx_ft.Enabled = false;
                 }

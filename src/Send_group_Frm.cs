@@ -374,8 +374,9 @@ namespace Usb_can
             catch (Exception)
             {
                 // Conversion errors, such as a non-numeric delay or length, land here and only
-                // write to the console.
+                // write to the console; the half-built entry (it has no grid row) is dropped.
                 Console.WriteLine("添加失败!");
+                Group_Send.group_Send_Datas[this.dgv_group_data.RowCount] = null;
 
             }
         }
@@ -470,7 +471,7 @@ namespace Usb_can
                 {
                     Group_Send.group_Send_Datas[i] = Group_Send.group_Send_Datas[i + 1];
                 }
-                Group_Send.group_Send_Datas[Group_Send.group_Send_Datas.Length - 1] = new Group_Send_Data();
+                Group_Send.group_Send_Datas[Group_Send.group_Send_Datas.Length - 1] = null;
 
 
             }
@@ -493,6 +494,10 @@ namespace Usb_can
 
             try
             {
+                // Converted once before any entry is replaced, so text that does not convert
+                // leaves every entry as it was.
+                Convert.ToInt32(txt_g_c_delay.Text.Equals("") ? "0" : txt_g_c_delay.Text);
+                Convert.ToUInt16(cmb_dlc.Text);
                 // Each selected row's entry is replaced by a new one built from the editor fields,
                 // so all selected rows get the same values.
                 foreach (DataGridViewRow row in dgv_group_data.SelectedRows)
@@ -1034,7 +1039,7 @@ namespace Usb_can
                     UtilParam.SEND_CNT_TOTAL = num;
 
                     // Pause between passes, counted in Is_Send_Time steps.
-                    Group_Send.cycle = Convert.ToInt32(txt_int_tm.Text);//发送周期
+                    Group_Send.cycle = txt_int_tm.Text.Equals("") ? 0 : Convert.ToInt32(txt_int_tm.Text);//发送周期
 
 
                     int CMD_Send_count = 0;

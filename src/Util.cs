@@ -13,7 +13,7 @@ namespace Usb_can {
         {
             if (UtilParam.time_format == 0)
             {
-                string curTimeV = System.DateTime.Now.AddHours(0).ToString("yyyy/MM/dd h:mm:ss.fff");
+                string curTimeV = System.DateTime.Now.AddHours(0).ToString("yyyy/MM/dd HH:mm:ss.fff");
                 return curTimeV;
             }
 

@@ -42,11 +42,10 @@ namespace Usb_can.can_py
         /// <returns></returns>
         public static int calc_id_sum(uint id0, uint id1, uint id2)
         {
-            // Each id is added whole, plus its upper three bytes, so this is not a plain byte sum.
-            // The uint addition wraps before the cast to int.
-            return (int)(id0 + ((id0 >> 8) & 0x000000ff) + ((id0 >> 16) & 0x000000ff) + ((id0 >> 24) & 0x000000ff) +
-                id1 + ((id1 >> 8) & 0x000000ff) + ((id1 >> 16) & 0x000000ff) + ((id1 >> 24) & 0x000000ff) +
-                id2 + ((id2 >> 8) & 0x000000ff) + ((id2 >> 16) & 0x000000ff) + ((id2 >> 24) & 0x000000ff));
+            // The sum of the four bytes of each id.
+            return (int)((id0 & 0x000000ff) + ((id0 >> 8) & 0x000000ff) + ((id0 >> 16) & 0x000000ff) + ((id0 >> 24) & 0x000000ff) +
+                (id1 & 0x000000ff) + ((id1 >> 8) & 0x000000ff) + ((id1 >> 16) & 0x000000ff) + ((id1 >> 24) & 0x000000ff) +
+                (id2 & 0x000000ff) + ((id2 >> 8) & 0x000000ff) + ((id2 >> 16) & 0x000000ff) + ((id2 >> 24) & 0x000000ff));
         }
         /// <summary>
         /// 得到校验和,01升级需要
@@ -67,11 +66,10 @@ namespace Usb_can.can_py
             sum = 0xFFFF;
             for (i = 0; i < length; i++)
             {
-                // Placing the byte in arr[0] makes bytesTouInt2 return byte << 24. That truncates
-                // to 0 as a ushort, so each addition adds nothing.
+                // Placing the byte in arr[3], the low byte for bytesTouInt2, adds the byte itself.
                 arr = new byte[4];
                 arr[1] = 0;
-                arr[0] = data[addr + i];
+                arr[3] = data[addr + i];
                 sum += (ushort)Util.bytesTouInt2(arr, 0);
                 sum &= 0xFFFF;
             }

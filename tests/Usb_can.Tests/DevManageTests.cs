@@ -51,6 +51,18 @@ namespace Usb_can.Tests
         }
 
         [Fact]
+        public void Opening_again_an_adapter_that_does_not_answer_says_the_read_failed()
+        {
+            AdapterTests.Opened((a, dm) =>
+            {
+                a.Send("mute on");
+                Assert.Equal(0, dm.open_con_port(a.Port, 0));
+                Assert.Equal("设备已连接，但读取信息失败!", Ui.Field<Label>(dm, "lb_status").Text);
+                a.Send("mute off");
+            });
+        }
+
+        [Fact]
         public void Device_info_shows_model_serial_firmware_and_boot()
         {
             AdapterTests.Opened((a, dm) =>

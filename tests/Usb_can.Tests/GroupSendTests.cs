@@ -40,7 +40,7 @@ namespace Usb_can.Tests
             return Ui.Field<DataGridView>(Ui.Main, "dgv_data_info").Rows.Cast<DataGridViewRow>()
                 .Where(r => ("" + r.Cells[7].Value).Trim() == direction)
                 .Select(r => Tuple.Create(r.Cells[2].Value + "|" + r.Cells[3].Value + "|" + ("" + r.Cells[9].Value).Trim(),
-                    DateTime.ParseExact("" + r.Cells[1].Value, "yyyy/MM/dd h:mm:ss.fff", CultureInfo.InvariantCulture))).ToList();
+                    DateTime.ParseExact("" + r.Cells[1].Value, "yyyy/MM/dd HH:mm:ss.fff", CultureInfo.InvariantCulture))).ToList();
         }
 
         [Fact]
@@ -77,6 +77,51 @@ namespace Usb_can.Tests
                 // 150 ms after 102 (its delay) and after 103 (the cycle between passes).
                 Assert.True(tx[2].Item2 - tx[1].Item2 >= TimeSpan.FromMilliseconds(140), "delay " + (tx[2].Item2 - tx[1].Item2));
                 Assert.True(tx[3].Item2 - tx[2].Item2 >= TimeSpan.FromMilliseconds(140), "cycle " + (tx[3].Item2 - tx[2].Item2));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void Entries_whose_delay_does_not_convert_are_not_kept_a_full_list_after_a_delete_sends_and_an_empty_cycle_is_0()
+        {
+            AdapterTests.Running(a =>
+            {
+                // CAN1 bus-off must not hold back extended frames on CAN0.
+                a.Send("state CAN1 3 0 0");
+                Send_group_Frm f = Open();
+                DataGridView g = Ui.Field<DataGridView>(f, "dgv_group_data");
+                Ui.Field<ComboBox>(f, "cmb_tx_ff").SelectedIndex = 1;
+                // Text pasted into the delay box that is no number.
+                Edit(f, "101", "11", "1a");
+                Ui.Click(f, "btn_add_Click");
+                Assert.Equal(0, g.RowCount);
+                Send(f, "1", "0");
+                Assert.Equal("组非空！", Ui.Messages.Last());
+                Edit(f, "101", "11", "0");
+                Ui.Click(f, "btn_add_Click");
+                g.Rows[0].Selected = true;
+                Edit(f, "102", "22", "1a");
+                Ui.Click(f, "btn_modify_Click");
+                Send(f, "1", "");
+                Assert.True(Ui.WaitUntil(() => Ui.Field<Button>(f, "btn_send").Enabled && Shown("Tx").Count == 1, 5000));
+                Assert.Equal("CAN0|0x00000101|11", Shown("Tx")[0].Item1);
+
+                // 64 entries, one deleted, one added: the list is full and still sends.
+                Ui.Click(f, "btn_clear_Click");
+                for (int i = 0; i < 64; i++)
+                {
+                    Edit(f, i.ToString("X"), "01", "0");
+                    Ui.Click(f, "btn_add_Click");
+                }
+                g.ClearSelection();
+                g.Rows[0].Selected = true;
+                Ui.Click(f, "btn_del_Click");
+                Ui.Click(f, "btn_add_Click");
+                Send(f, "1", "0");
+                Assert.True(Ui.WaitUntil(() => Ui.Field<Button>(f, "btn_send").Enabled && a.Lines.Count(l => l.StartsWith("host>CAN0")) == 65, 10000));
+                a.Send("state CAN1 0 0 0");
+                // The list is kept across windows: later tests start from an empty one.
+                Ui.Click(f, "btn_clear_Click");
                 f.Close();
             });
         }

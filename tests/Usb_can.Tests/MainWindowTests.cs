@@ -58,7 +58,8 @@ namespace Usb_can.Tests
                     "2|CAN2|0x07FF|远程帧|标准帧|CAN|Rx|0|",
                     "3|CAN3|0x0010|数据帧|标准帧|CANFD加速|Rx|9|00 01 02 03 04 05 06 07 08",
                 }, Grid().Select(r => string.Join("|", r)));
-                Assert.NotEqual("", Ui.Field<DataGridView>(Ui.Main, "dgv_data_info").Rows[0].Cells[1].Value);
+                // The time shown is on the 24-hour clock.
+                Assert.StartsWith(DateTime.Now.ToString("yyyy/MM/dd HH:"), "" + Ui.Field<DataGridView>(Ui.Main, "dgv_data_info").Rows[0].Cells[1].Value);
 
                 // 滚动: the newest rows stay in view.
                 Inject(a, 24, Enumerable.Range(0, 20).Select(i => "CAN0 " + i.ToString("X") + " 00").ToArray());
@@ -170,7 +171,7 @@ namespace Usb_can.Tests
         }
 
         [Fact]
-        public void Send_data_refuses_a_channel_not_started_and_data_not_hex()
+        public void Send_data_refuses_a_channel_not_started_and_data_not_hex_and_takes_an_empty_period_as_0()
         {
             AdapterTests.Opened((a, dm) =>
             {
@@ -193,6 +194,10 @@ namespace Usb_can.Tests
                 Ui.Pump(500);
                 Assert.Single(a.Lines, l => l.StartsWith("host>CAN0"));
                 Assert.Equal(0, s.is_run);
+                Ui.Field<TextBox>(s, "txt_send_id").Text = "55";
+                Ui.Field<TextBox>(s, "txt_int_tm").Text = "";
+                Ui.Click(s, "btn_send_Click");
+                Assert.True(Ui.WaitUntil(() => a.Lines.Count(l => l.StartsWith("host>CAN0")) == 2, 3000));
                 s.Close();
             });
         }

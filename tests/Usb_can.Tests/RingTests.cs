@@ -36,7 +36,7 @@ namespace Usb_can.Tests
         }
 
         [Fact]
-        public void A_config_reply_split_over_two_reads_is_still_taken()
+        public void A_config_reply_split_over_two_reads_or_three_is_still_taken()
         {
             Ui.Run(() =>
             {
@@ -49,6 +49,19 @@ namespace Usb_can.Tests
                 System.Array.Copy(reply, 300, rest, 0, 233);
                 Ui.Call(Ui.Main, "Usb_Data_process", rest, 233);
                 Assert.Equal(1, UtilParam.cfg_recv_data_flag);
+                Assert.Equal(533, UtilParam.cfg_recv_data_len);
+
+                // Three reads, the last starting with a byte that also starts CAN frames.
+                reply[400] = 0x5A;
+                UtilParam.cfg_recv_data_flag = 0;
+                foreach (int[] piece in new[] { new[] { 0, 200 }, new[] { 200, 200 }, new[] { 400, 133 } })
+                {
+                    byte[] b = new byte[piece[1]];
+                    System.Array.Copy(reply, piece[0], b, 0, piece[1]);
+                    Ui.Call(Ui.Main, "Usb_Data_process", b, piece[1]);
+                }
+                Assert.Equal(1, UtilParam.cfg_recv_data_flag);
+                Assert.Equal(0x5A, UtilParam.cfg_recv_data[400]);
                 Assert.Equal(533, UtilParam.cfg_recv_data_len);
                 UtilParam.cfg_recv_data_flag = 0;
             });

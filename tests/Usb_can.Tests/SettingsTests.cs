@@ -138,6 +138,38 @@ namespace Usb_can.Tests
         }
 
         [Fact]
+        public void A_channel_settings_file_of_another_length_still_starts_the_main_window()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "usb_can_short_dc_" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "C:\\dalvavik\\can_set_usbby4.dc"), "0011\n");
+            _ = Ui.Main;
+            IntPtr d = XOpenDisplay(IntPtr.Zero);
+            List<IntPtr> ours = MainWindows(d);
+            string exe = new Uri(typeof(Form1).Assembly.CodeBase).LocalPath;
+            Process child = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = dir });
+            try
+            {
+                // Its title is set at load, after the file is read.
+                IntPtr w = IntPtr.Zero;
+                for (int i = 0; i < 300 && w == IntPtr.Zero && !child.HasExited; i++)
+                {
+                    Thread.Sleep(100);
+                    w = MainWindows(d).Except(ours).FirstOrDefault();
+                }
+                Assert.NotEqual(IntPtr.Zero, w);
+                Close(d, w);
+                Assert.True(child.WaitForExit(20000));
+            }
+            finally
+            {
+                if (!child.HasExited) child.Kill();
+                XCloseDisplay(d);
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void Language_menu_switches_the_checked_item_and_the_calculator_hints()
         {
             Ui.Run(() =>
