@@ -60,6 +60,37 @@ namespace Usb_can.Tests
             XFlush(d);
         }
 
+        /// <summary>
+        /// Runs the program in dir as a user does and closes it from its title bar once its main
+        /// window shows; false when none showed.
+        /// </summary>
+        private static bool RunAndClose(string dir)
+        {
+            _ = Ui.Main;
+            IntPtr d = XOpenDisplay(IntPtr.Zero);
+            List<IntPtr> ours = MainWindows(d);
+            string exe = new Uri(typeof(Form1).Assembly.CodeBase).LocalPath;
+            Process child = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = dir });
+            try
+            {
+                IntPtr w = IntPtr.Zero;
+                for (int i = 0; i < 300 && w == IntPtr.Zero && !child.HasExited; i++)
+                {
+                    Thread.Sleep(100);
+                    w = MainWindows(d).Except(ours).FirstOrDefault();
+                }
+                if (w == IntPtr.Zero) return false;
+                Close(d, w);
+                Assert.True(child.WaitForExit(20000));
+                return true;
+            }
+            finally
+            {
+                if (!child.HasExited) child.Kill();
+                XCloseDisplay(d);
+            }
+        }
+
         [Fact]
         public void Settings_written_on_close_are_read_back_at_the_next_start()
         {
@@ -79,27 +110,7 @@ namespace Usb_can.Tests
             File.WriteAllText(dc, channels);
 
             // The program run as a user runs it, then closed from its title bar.
-            _ = Ui.Main;
-            IntPtr d = XOpenDisplay(IntPtr.Zero);
-            List<IntPtr> ours = MainWindows(d);
-            string exe = new Uri(typeof(Form1).Assembly.CodeBase).LocalPath;
-            Process child = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = dir });
-            try
-            {
-                IntPtr w = IntPtr.Zero;
-                for (int i = 0; i < 300 && w == IntPtr.Zero; i++)
-                {
-                    Thread.Sleep(100);
-                    w = MainWindows(d).Except(ours).FirstOrDefault();
-                }
-                Close(d, w);
-                Assert.True(child.WaitForExit(20000));
-            }
-            finally
-            {
-                if (!child.HasExited) child.Kill();
-                XCloseDisplay(d);
-            }
+            Assert.True(RunAndClose(dir));
             Assert.Equal(settings + "\n", File.ReadAllText(txt));
             Assert.Equal(channels + "\n", File.ReadAllText(dc));
 
@@ -143,29 +154,8 @@ namespace Usb_can.Tests
             string dir = Path.Combine(Path.GetTempPath(), "usb_can_short_dc_" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "C:\\dalvavik\\can_set_usbby4.dc"), "0011\n");
-            _ = Ui.Main;
-            IntPtr d = XOpenDisplay(IntPtr.Zero);
-            List<IntPtr> ours = MainWindows(d);
-            string exe = new Uri(typeof(Form1).Assembly.CodeBase).LocalPath;
-            Process child = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = dir });
-            try
-            {
-                // Its title is set at load, after the file is read.
-                IntPtr w = IntPtr.Zero;
-                for (int i = 0; i < 300 && w == IntPtr.Zero && !child.HasExited; i++)
-                {
-                    Thread.Sleep(100);
-                    w = MainWindows(d).Except(ours).FirstOrDefault();
-                }
-                Assert.NotEqual(IntPtr.Zero, w);
-                Close(d, w);
-                Assert.True(child.WaitForExit(20000));
-            }
-            finally
-            {
-                if (!child.HasExited) child.Kill();
-                XCloseDisplay(d);
-            }
+            // Its title is set at load, after the file is read.
+            Assert.True(RunAndClose(dir));
             Directory.Delete(dir, true);
         }
 
