@@ -189,10 +189,11 @@ namespace Usb_can
             }
             String show_go_str = "";
             Dictionary<String, String> dic_out = new Dictionary<string, string>();
+            StreamReader sr = null;
             try
             {
 
-                StreamReader sr = new StreamReader(default_set_url, Encoding.UTF8);
+                sr = new StreamReader(default_set_url, Encoding.UTF8);
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {
@@ -411,7 +412,8 @@ namespace Usb_can
             }
             finally
             {
-
+                // Also closed when a line throws, so saving on close can write the file again.
+                if (sr != null) sr.Close();
             }
 
             can0_status.Text = "";
