@@ -87,7 +87,7 @@ namespace Usb_can
         private byte split_flag = 0;//分割帧头尾
         private int serv_cnt = 0;
         private FileStream fs;
-        private StreamWriter sr;
+        private StreamWriter real_file_sw;
         private byte[] hear_beat_b_arr = new byte[] { };
         private List<Data_show> data_show_table_list = new List<Data_show>();
 
@@ -109,14 +109,14 @@ namespace Usb_can
         private List<Data_show> save_data_s_list = new List<Data_show>();
         private int err_write = 0;
         private Thread threadss;
-        int pointc = 0;
+        int return_all_idx = 0;
         /// <summary>
         /// 设备管理界面是否提前初始化
         /// </summary>
         private bool is_show_dev_m_first = true;
         private int count_index = 0;
-        private List<Data_show> data_show_best_list = new List<Data_show>();
-        private int data_show_best_qty = 0;
+        private List<Data_show> data_show_row_list = new List<Data_show>();
+        private int data_show_row_qty = 0;
         private Thread write_t;
         /// <summary>
         /// 组发送界面
@@ -187,7 +187,7 @@ namespace Usb_can
                 fs.Flush();
                 fs.Close();
             }
-            String show_go_str = "";
+            String set_line = "";
             Dictionary<String, String> dic_out = new Dictionary<string, string>();
             StreamReader sr = null;
             try
@@ -197,18 +197,18 @@ namespace Usb_can
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {
-                    show_go_str = line.ToString();
-                    show_go_str.Substring(0, show_go_str.IndexOf(":"));
+                    set_line = line.ToString();
+                    set_line.Substring(0, set_line.IndexOf(":"));
                     // A line is split at its first colon, so the value may itself contain colons:
                     // "key:a:b" gives key "key" and value "a:b". A line without a colon, such as a
                     // blank line, or a repeated key throws here. The catch then skips the rest of
                     // loading, including the language switch below.
-                    dic_out.Add(show_go_str.Substring(0, show_go_str.IndexOf(":")), show_go_str.Substring(show_go_str.IndexOf(":") + 1, show_go_str.Length - show_go_str.IndexOf(":") - 1));
+                    dic_out.Add(set_line.Substring(0, set_line.IndexOf(":")), set_line.Substring(set_line.IndexOf(":") + 1, set_line.Length - set_line.IndexOf(":") - 1));
                 }
                 sr.Close();
-                // show_go_str holds the last line read, so an empty file applies none of the
+                // set_line holds the last line read, so an empty file applies none of the
                 // stored settings.
-                if (!show_go_str.Equals(""))
+                if (!set_line.Equals(""))
                 {
                     String export_folder_url;//存储上一次的位置
                     dic_out.TryGetValue("export_folder_url", out export_folder_url);
@@ -380,8 +380,8 @@ namespace Usb_can
                         for (int i = 0; i < split.Length - 1; i++)
                         {
                             // The fields are delay_time, id_hex, tx_ft, tx_ff, data_hex, dlc,
-                            // can_type and brs, in the order written at 2859. The trailing comma
-                            // adds a ninth, empty field that is ignored.
+                            // can_type and brs, in the order Form1_FormClosing writes them. The
+                            // trailing comma adds a ninth, empty field that is ignored.
                             String[] split_t = split[i].Split(',');
                             group_Send_Data = new Group_Send_Data();
                             Group_Send.group_Send_Datas[i] = group_Send_Data;
@@ -535,8 +535,7 @@ namespace Usb_can
                         String[] res_str_arr_t = Util.SplitByLen(readStr, 2);
                         for (int i = 0; i < b.Length; i++)
                         {
-                            byte[] b_strc2 = FormatConvert.StrToHexByte(res_str_arr_t[i]);
-                            b_temp_c[i] = b_strc2[0];
+                            b_temp_c[i] = FormatConvert.StrToHexByte(res_str_arr_t[i])[0];
                         }
                         dEV_S_local.dEV_CFG_UNION.para = dEV_S_local.dEV_CFG_UNION.para.Desserialize(b_temp_c);
                     }
@@ -1066,7 +1065,7 @@ namespace Usb_can
             int k_temp = 0;
             int time_frame_len = 0;
             int time_frame_index = 0;
-            byte heart_buf_index = 0;
+            byte is_heart_frame = 0;
             byte[] frame_arr = new byte[UtilParam.CAN_QUEUE_FRAM_LEN_MAX];
             // At most 10 frames are decoded per call, which keeps the receive loop returning to
             // the port.
@@ -1103,7 +1102,7 @@ namespace Usb_can
                         {
                             //心跳帧：8个速率字节、总线状态、缓存状态、4个错误计数和帧尾
                             retData_len = UtilParam.HEART_FRAME_LEN - 2;
-                            heart_buf_index = 1;
+                            is_heart_frame = 1;
                         }
                         for (i_frame = 0; i_frame < retData_len; i_frame++)
                         {
@@ -1117,7 +1116,7 @@ namespace Usb_can
                             usb_recv_q._nHead = usb_recv_q._nTail;
                             return;
                         }
-                        if (heart_buf_index == 1)
+                        if (is_heart_frame == 1)
                         {
                             UtilParam.can0_send_rate = (frame_arr[0] << 8) + frame_arr[1];
                             UtilParam.can0_recv_rate = (frame_arr[2] << 8) + frame_arr[3];
@@ -1706,9 +1705,9 @@ namespace Usb_can
                     // number.
                     if (sava_row == 0 || sava_row > 1100000)
                     {
-                        if (sr != null)
+                        if (real_file_sw != null)
                         {
-                            sr.Close();
+                            real_file_sw.Close();
                         }
                         if (fs != null)
                         {
@@ -1719,9 +1718,9 @@ namespace Usb_can
                         // number, so two files made in the same second still differ.
                         real_file_url = UtilParam.real_time_addr + Path.DirectorySeparatorChar + "export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
                         fs = new FileStream(real_file_url, FileMode.Create, FileAccess.Write);//创建写入文件  
-                        sr = new StreamWriter(fs);
+                        real_file_sw = new StreamWriter(fs);
 
-                        sr.WriteLine(title_show);
+                        real_file_sw.WriteLine(title_show);
                         sava_row = 0;
                         save_data_s_list.Clear();
                     }
@@ -1738,7 +1737,7 @@ namespace Usb_can
                         datac_Show.direction + "," +
                         datac_Show.len + "," +
                         datac_Show.data_str;
-                    sr.WriteLine(File_str);
+                    real_file_sw.WriteLine(File_str);
                     sava_row++;
 
 
@@ -1761,57 +1760,57 @@ namespace Usb_can
             byte[] b_source = dEV_S.dEV_CFG_UNION.para.Serialize();
             // This estimate from the config size is always replaced below for 1, 2, 4 or 8
             // channels.
-            int write_len = (int)(Math.Ceiling((double)b_source.Length / 512));
-            write_len--;
-            if (write_len < 0)
+            int last_block = (int)(Math.Ceiling((double)b_source.Length / 512));
+            last_block--;
+            if (last_block < 0)
             {
-                write_len = 0;
+                last_block = 0;
             }
-            pointc = 0;
-            byte[] id = new byte[4];
-            byte[] id_c = new byte[4];
+            return_all_idx = 0;
+            byte[] block_idx = new byte[4];
+            byte[] block_idx_c = new byte[4];
             // Room for the four 512-byte blocks of the largest (8-channel) read.
             byte[] b_return_all = new byte[2048];
             if (UtilParam.can_qty == 1 || UtilParam.can_qty == 2)
             {
-                write_len = 0;
+                last_block = 0;
             }
             if (UtilParam.can_qty == 4)
             {
-                write_len = 1;
+                last_block = 1;
             }
             if (UtilParam.can_qty == 8)
             {
-                write_len = 3;
+                last_block = 3;
             }
 
             // Reads the device config block by block into b_return_all. 1 or 2 channels read one
             // block, 4 channels read two, and 8 channels read four.
-            for (int i = 0; i < write_len + 1; i++)
+            for (int i = 0; i < last_block + 1; i++)
             {
                 // On little-endian machines BitConverter puts the low byte first, so the swap
                 // sends the block index high byte first. Block 1 becomes 0x00 0x01.
-                id_c = BitConverter.GetBytes(i);
-                id[0] = id_c[1];
-                id[1] = id_c[0];
-                id[2] = 0x00;
-                id[3] = 0x00;
+                block_idx_c = BitConverter.GetBytes(i);
+                block_idx[0] = block_idx_c[1];
+                block_idx[1] = block_idx_c[0];
+                block_idx[2] = 0x00;
+                block_idx[3] = 0x00;
                 try
                 {
                     // This is an 11-byte read request. The third byte 0x00 selects read, where the
                     // write frame uses 0x01, and bytes 3–4 are the block index.
-                    byte[] frame = {0x49,
-             0x3B,
+                    byte[] frame = {UtilParam.CFG_H1,
+             UtilParam.CFG_H2,
              0x00,
-             id[0],//4bytdlc
-             id[1],
-             id[2],
-             id[3],
+             block_idx[0],//块序号
+             block_idx[1],
+             block_idx[2],
+             block_idx[3],
              0,//obj state
              0,
-             0x45,
+             UtilParam.CFG_E1,
             
-            0x2E};
+            UtilParam.CFG_E2};
                     // The reply flag and length are cleared before the request is sent, so only a
                     // reply to this request ends the wait below and passes the length check.
                     UtilParam.cfg_recv_data_flag = 0;
@@ -1843,7 +1842,7 @@ namespace Usb_can
                     } while (true);
                     // Only a full 533-byte block is accepted. Any other length, including no reply
                     // at all, aborts the whole read.
-                    if (UtilParam.cfg_recv_data_len != 533)
+                    if (UtilParam.cfg_recv_data_len != UtilParam.CFG_DATA_WRITE_LEN)
                     {
                         backinfo.txt_tm = "打开设备失败!";
                         backinfo.color = Color.Red;
@@ -1859,7 +1858,7 @@ namespace Usb_can
                     }
                     for (int i2 = 0; i2 < temp_arr.Length; i2++)
                     {
-                        b_return_all[pointc++] = temp_arr[i2];
+                        b_return_all[return_all_idx++] = temp_arr[i2];
                     }
                 }
                 catch (Exception ex)
@@ -1914,13 +1913,13 @@ namespace Usb_can
             Info info = new Info();
             byte[] b_source = dEV_S.dEV_CFG_UNION.para.Serialize();
             // As with reads, the block count from the size is replaced for 1, 2, 4 or 8 channels.
-            int write_len = (int)(Math.Ceiling((double)b_source.Length / 512));
-            if (write_len < 0)
+            int last_block = (int)(Math.Ceiling((double)b_source.Length / 512));
+            if (last_block < 0)
             {
-                write_len = 0;
+                last_block = 0;
             }
-            byte[] id = new byte[4];
-            byte[] id_c = new byte[4];
+            byte[] block_idx = new byte[4];
+            byte[] block_idx_c = new byte[4];
             byte[] tx_len = FormatConvert.intToBytes(512);
             // Only these two fixed bytes are sent as the length field; the value from intToBytes
             // is overwritten.
@@ -1929,42 +1928,42 @@ namespace Usb_can
             try
             {
                 int i, i2, i3;
-                byte[] id_dlc, temp_frame, temp_crc_src, b_temp;
+                byte[] crc, block_frame, crc_src;
                 String temp_str;
                 // The number of blocks depends on the channel count, not on the config size. 1 or
                 // 2 channels send one block, 4 channels send two, and 8 channels send three
-                // (write_len + 1).
+                // (last_block + 1).
                 if (UtilParam.can_qty == 1 || UtilParam.can_qty == 2)
                 {
-                    write_len = 0;
+                    last_block = 0;
                 }
                 if (UtilParam.can_qty == 4)
                 {
-                    write_len = 1;
+                    last_block = 1;
                 }
                 if (UtilParam.can_qty == 8)
                 {
-                    write_len = 2;
+                    last_block = 2;
                 }
                 int write_cnt_m = 0;
                 int write_data_cnt_m = 0;
-                for (i = 0; i < write_len + 1; i++)
+                for (i = 0; i < last_block + 1; i++)
                 {
                     write_cnt_m = 0;
-                    id_c = FormatConvert.intToBytes(i);
-                    id[0] = id_c[1];
-                    id[1] = id_c[0];
+                    block_idx_c = FormatConvert.intToBytes(i);
+                    block_idx[0] = block_idx_c[1];
+                    block_idx[1] = block_idx_c[0];
                     // A write block is 533 bytes: 7 header bytes (two start bytes, command 0x01,
                     // two-byte block index, two length bytes), 512 payload bytes, 10 zero bytes, a
                     // 2-byte CRC and 2 end bytes. 7 + 512 + 10 + 2 + 2 = 533.
-                    temp_crc_src = new byte[533];//7+512+10+2+2  =533
-                    temp_crc_src[write_cnt_m++] = 0x49;
-                    temp_crc_src[write_cnt_m++] = 0x3B;
-                    temp_crc_src[write_cnt_m++] = 0x01;
-                    temp_crc_src[write_cnt_m++] = id[0];
-                    temp_crc_src[write_cnt_m++] = id[1];
-                    temp_crc_src[write_cnt_m++] = tx_len[0];
-                    temp_crc_src[write_cnt_m++] = tx_len[1];
+                    block_frame = new byte[UtilParam.CFG_DATA_WRITE_LEN];//7+512+10+2+2  =533
+                    block_frame[write_cnt_m++] = UtilParam.CFG_H1;
+                    block_frame[write_cnt_m++] = UtilParam.CFG_H2;
+                    block_frame[write_cnt_m++] = 0x01;
+                    block_frame[write_cnt_m++] = block_idx[0];
+                    block_frame[write_cnt_m++] = block_idx[1];
+                    block_frame[write_cnt_m++] = tx_len[0];
+                    block_frame[write_cnt_m++] = tx_len[1];
                     // The payload continues through b_source across blocks, because
                     // write_data_cnt_m is not reset per block. Once the config runs out, the block
                     // is padded with 0x00 up to 512 bytes.
@@ -1972,37 +1971,37 @@ namespace Usb_can
                     {
                         if (write_data_cnt_m >= b_source.Length)
                         {
-                            temp_crc_src[write_cnt_m++] = 0x00;
+                            block_frame[write_cnt_m++] = 0x00;
                         }
                         else
                         {
-                            temp_crc_src[write_cnt_m++] = b_source[write_data_cnt_m++];
+                            block_frame[write_cnt_m++] = b_source[write_data_cnt_m++];
                         }
 
                     }
                     for (i3 = 0; i3 < 10; i3++)
                     {
-                        temp_crc_src[write_cnt_m++] = 0x00;
+                        block_frame[write_cnt_m++] = 0x00;
                     }
-                    b_temp = new byte[write_cnt_m];
+                    crc_src = new byte[write_cnt_m];
                     for (int j = 0; j < write_cnt_m; j++)
                     {
-                        b_temp[j] = temp_crc_src[j];
+                        crc_src[j] = block_frame[j];
                     }
 
                     // The CRC covers the first 529 bytes (header, payload and the 10 zero bytes).
                     // It goes right after them and before the two end bytes.
-                    temp_frame = CRC.CRC16(b_temp);
-                    temp_crc_src[write_cnt_m++] = temp_frame[0];
-                    temp_crc_src[write_cnt_m++] = temp_frame[1];
-                    temp_crc_src[write_cnt_m++] = 0x45;
-                    temp_crc_src[write_cnt_m++] = 0x2E;
+                    crc = CRC.CRC16(crc_src);
+                    block_frame[write_cnt_m++] = crc[0];
+                    block_frame[write_cnt_m++] = crc[1];
+                    block_frame[write_cnt_m++] = UtilParam.CFG_E1;
+                    block_frame[write_cnt_m++] = UtilParam.CFG_E2;
 
-                    temp_str = FormatConvert.ByteToHexStrTrim(temp_crc_src, temp_crc_src.Length);
+                    temp_str = FormatConvert.ByteToHexStrTrim(block_frame, block_frame.Length);
                     // The reply flag is cleared before the block is written, so a reply left over
                     // from an earlier exchange is not mistaken for this block's acknowledgement.
                     UtilParam.cfg_recv_data_flag = 0;
-                    serial_.Write(temp_crc_src, 0, temp_crc_src.Length);
+                    serial_.Write(block_frame, 0, block_frame.Length);
 
                     int timeout_temp_cnt = 0;
                     do
@@ -2044,7 +2043,7 @@ namespace Usb_can
                     }
                     // Success is reported only after the last block has been acknowledged. A
                     // timeout on any block returns at once with the remaining blocks unsent.
-                    if (i == write_len)
+                    if (i == last_block)
                     {
                         this.Invoke(new Action(() =>
                         {
@@ -2085,75 +2084,75 @@ namespace Usb_can
                 // selector bytes chosen by model, nine zero bytes and two end bytes. For a model
                 // outside 0–5 no selector bytes are written, so the zeros and end bytes start at
                 // index 3 and the last five bytes stay zero.
-                byte[] id_dlc = new byte[19];
+                byte[] reset_frame = new byte[19];
                 i3 = 0;
-                id_dlc[i3++] = 0x49;
-                id_dlc[i3++] = 0x3B;
-                id_dlc[i3++] = 50;
+                reset_frame[i3++] = UtilParam.CFG_H1;
+                reset_frame[i3++] = UtilParam.CFG_H2;
+                reset_frame[i3++] = 50;
                 if (model == 0)
                 {
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x01;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x01;
                 }
                 else if (model == 1)
                 {
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x01;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x01;
                 }
                 else if (model == 2)
                 {
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
                 }
                 else if (model == 3)
                 {
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
                 }
                 else if (model == 4)
                 {
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x01;
-                    id_dlc[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x01;
+                    reset_frame[i3++] = 0x00;
                 }
                 else if (model == 5)
                 {
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x00;
-                    id_dlc[i3++] = 0x01;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x00;
+                    reset_frame[i3++] = 0x01;
                 }
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x00;
-                id_dlc[i3++] = 0x45;
-                id_dlc[i3++] = 0x2E;
-                String temp_str = FormatConvert.ByteToHexStrTrim(id_dlc, id_dlc.Length);
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = 0x00;
+                reset_frame[i3++] = UtilParam.CFG_E1;
+                reset_frame[i3++] = UtilParam.CFG_E2;
+                String temp_str = FormatConvert.ByteToHexStrTrim(reset_frame, reset_frame.Length);
                 // enable_flag_send_prio pauses the send windows in the receive loop while the
                 // reset frame is written.
                 UtilParam.enable_flag_send_prio = 1;
-                serial_.Write(id_dlc, 0, id_dlc.Length);
+                serial_.Write(reset_frame, 0, reset_frame.Length);
                 UtilParam.enable_flag_send_prio = 0;
                 info.txt_tm = "复位完成";
                 info.color = Color.Green;
@@ -2259,8 +2258,8 @@ namespace Usb_can
                     dev_Manage_Frm.Hide();
                 }
                 dev_Manage_Frm.Show();
-                int x = (int)Math.Ceiling(((double)this.Location.X));
-                int y = (int)Math.Ceiling(((double)this.Location.Y));
+                int x = this.Location.X;
+                int y = this.Location.Y;
                 if (is_show_dev_m_first)
                 {
                     dev_Manage_Frm.setPosFrm(x, y);
@@ -2355,9 +2354,9 @@ namespace Usb_can
             // rows from before and after a clear.
             if (cb_rtime_save_file.Checked)
             {
-                if (sr != null)
+                if (real_file_sw != null)
                 {
-                    sr.Close();
+                    real_file_sw.Close();
                 }
                 if (fs != null)
                 {
@@ -2366,9 +2365,9 @@ namespace Usb_can
                 string title_show = "序号,时间标识,源通道,帧ID,帧类型,帧格式,CAN类型,方向,长度,数据";
                 real_file_url = UtilParam.real_time_addr + Path.DirectorySeparatorChar + "export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
                 fs = new FileStream(real_file_url, FileMode.Create, FileAccess.Write);//创建写入文件  
-                sr = new StreamWriter(fs);
+                real_file_sw = new StreamWriter(fs);
 
-                sr.WriteLine(title_show);
+                real_file_sw.WriteLine(title_show);
                 // The header already occupies the file, so sava_row starts at 1 and
                 // writeCsvRTimeData does not start yet another file on its first row.
                 sava_row = 1;
@@ -2377,8 +2376,8 @@ namespace Usb_can
             cnt_real_head = 0;
             cnt_real_head_c = 0;
             UtilParam.rev_err_cnt = 0;
-            data_show_best_list.Clear();
-            data_show_best_qty = 0;
+            data_show_row_list.Clear();
+            data_show_row_qty = 0;
             cnt_head_1 = 0;
             Debug_util.rev_rel_len = 0;
             Debug_util.rev_len = 0;
@@ -2561,7 +2560,7 @@ namespace Usb_can
         private void timer1_Tick(object sender, EventArgs e)
         {
             Data_show data_Show_temp;
-            int sel_show_index = 0;
+            int shown_row_cnt = 0;
             int i_t = 0;
             byte update_flag = 0;
 
@@ -2618,7 +2617,7 @@ namespace Usb_can
                         }
                     }
                     // The ID filter is a substring match on z_id. It runs before the decimal
-                    // conversion at 2426, so it always matches the hex text such as "0x0123".
+                    // conversion below, so it always matches the hex text such as "0x0123".
                     if (FilterByDgv.id_filter.Length != 0)
                     {
                         if (data_Show_temp.z_id.IndexOf(FilterByDgv.id_filter) == -1)
@@ -2720,12 +2719,12 @@ namespace Usb_can
                         // overwrites that entry in place. It keeps the first entry's sequence
                         // number and writes the row with the same index, which relies on list
                         // position and row position being the same.
-                        int index = data_show_best_list.FindIndex(t => t.z_id_dec == data_Show_temp.z_id_dec && t.direction == data_Show_temp.direction);
+                        int index = data_show_row_list.FindIndex(t => t.z_id_dec == data_Show_temp.z_id_dec && t.direction == data_Show_temp.direction);
                         if (index != -1)
                         {
-                            ulong id = data_show_best_list[index].id;
-                            data_show_best_list[index] = data_Show_temp;
-                            data_show_best_list[index].id = id;
+                            ulong id = data_show_row_list[index].id;
+                            data_show_row_list[index] = data_Show_temp;
+                            data_show_row_list[index].id = id;
                             dgv_data_info.Rows[index].Cells[0].Value = data_Show_temp.id;
                             dgv_data_info.Rows[index].Cells[1].Value = data_Show_temp.time_s;
                             dgv_data_info.Rows[index].Cells[2].Value = data_Show_temp.chl;
@@ -2747,19 +2746,19 @@ namespace Usb_can
                     // Table rows get their own running number from can_total_num, separate from
                     // the can_num_total assigned when the frame was queued.
                     data_Show_temp.id = can_total_num++;
-                    if (data_show_best_qty < UtilParam.dgv_show_num)
+                    if (data_show_row_qty < UtilParam.dgv_show_num)
                     {
-                        dgv_data_info.Rows[data_show_best_qty].Cells[0].Value = data_Show_temp.id;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[1].Value = data_Show_temp.time_s;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[2].Value = data_Show_temp.chl;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[3].Value = data_Show_temp.z_id;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[4].Value = data_Show_temp.z_type;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[5].Value = data_Show_temp.z_stype;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[6].Value = data_Show_temp.can_type;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[7].Value = data_Show_temp.direction;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[8].Value = data_Show_temp.len;
-                        dgv_data_info.Rows[data_show_best_qty].Cells[9].Value = data_Show_temp.data_str;
-                        data_show_best_qty++;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[0].Value = data_Show_temp.id;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[1].Value = data_Show_temp.time_s;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[2].Value = data_Show_temp.chl;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[3].Value = data_Show_temp.z_id;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[4].Value = data_Show_temp.z_type;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[5].Value = data_Show_temp.z_stype;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[6].Value = data_Show_temp.can_type;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[7].Value = data_Show_temp.direction;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[8].Value = data_Show_temp.len;
+                        dgv_data_info.Rows[data_show_row_qty].Cells[9].Value = data_Show_temp.data_str;
+                        data_show_row_qty++;
                         update_flag = 0;
                     }
                     else
@@ -2767,11 +2766,11 @@ namespace Usb_can
                         // Once all dgv_show_num rows are used, the oldest entry is dropped from
                         // the list and the rows are not rewritten here. The redraw below shifts
                         // everything up on the next slow tick.
-                        data_show_best_list.Remove(data_show_best_list[0]);
+                        data_show_row_list.Remove(data_show_row_list[0]);
                         show_all_update_flag = 1;
                         update_flag = 1;
                     }
-                    data_show_best_list.Add(data_Show_temp);
+                    data_show_row_list.Add(data_Show_temp);
 
                 }
                 catch (Exception er)
@@ -2791,25 +2790,25 @@ namespace Usb_can
                 tim_ms = 0;
                 // The full redraw only runs once the list holds dgv_show_num entries and an entry
                 // has been dropped since the last redraw.
-                if (data_show_best_list.Count >= UtilParam.dgv_show_num)
+                if (data_show_row_list.Count >= UtilParam.dgv_show_num)
                 {
                     if (show_all_update_flag == 1)
                     {
                         show_all_update_flag = 0;
-                        for (i_t = 0; i_t < data_show_best_list.Count; i_t++)
+                        for (i_t = 0; i_t < data_show_row_list.Count; i_t++)
                         {
                             try
                             {
-                                dgv_data_info.Rows[i_t].Cells[0].Value = data_show_best_list[i_t].id;
-                                dgv_data_info.Rows[i_t].Cells[1].Value = data_show_best_list[i_t].time_s;
-                                dgv_data_info.Rows[i_t].Cells[2].Value = data_show_best_list[i_t].chl;
-                                dgv_data_info.Rows[i_t].Cells[3].Value = data_show_best_list[i_t].z_id;
-                                dgv_data_info.Rows[i_t].Cells[4].Value = data_show_best_list[i_t].z_type;
-                                dgv_data_info.Rows[i_t].Cells[5].Value = data_show_best_list[i_t].z_stype;
-                                dgv_data_info.Rows[i_t].Cells[6].Value = data_show_best_list[i_t].can_type;
-                                dgv_data_info.Rows[i_t].Cells[7].Value = data_show_best_list[i_t].direction;
-                                dgv_data_info.Rows[i_t].Cells[8].Value = data_show_best_list[i_t].len;
-                                dgv_data_info.Rows[i_t].Cells[9].Value = data_show_best_list[i_t].data_str;
+                                dgv_data_info.Rows[i_t].Cells[0].Value = data_show_row_list[i_t].id;
+                                dgv_data_info.Rows[i_t].Cells[1].Value = data_show_row_list[i_t].time_s;
+                                dgv_data_info.Rows[i_t].Cells[2].Value = data_show_row_list[i_t].chl;
+                                dgv_data_info.Rows[i_t].Cells[3].Value = data_show_row_list[i_t].z_id;
+                                dgv_data_info.Rows[i_t].Cells[4].Value = data_show_row_list[i_t].z_type;
+                                dgv_data_info.Rows[i_t].Cells[5].Value = data_show_row_list[i_t].z_stype;
+                                dgv_data_info.Rows[i_t].Cells[6].Value = data_show_row_list[i_t].can_type;
+                                dgv_data_info.Rows[i_t].Cells[7].Value = data_show_row_list[i_t].direction;
+                                dgv_data_info.Rows[i_t].Cells[8].Value = data_show_row_list[i_t].len;
+                                dgv_data_info.Rows[i_t].Cells[9].Value = data_show_row_list[i_t].data_str;
                             }
                             catch (Exception er)
                             {
@@ -3110,22 +3109,22 @@ namespace Usb_can
                 // Auto-scroll runs only when new rows have arrived since the last tick.
                 if (is_auto_scroll == true)
                 {
-                    sel_show_index = data_show_best_list.Count;
-                    if (sel_show_index > 0)
+                    shown_row_cnt = data_show_row_list.Count;
+                    if (shown_row_cnt > 0)
                     {
-                        if (sel_show_index <= UtilParam.show_row_size)
+                        if (shown_row_cnt <= UtilParam.show_row_size)
                         {
                             dgv_data_info.FirstDisplayedScrollingRowIndex = 0;
                         }
-                        else if (sel_show_index > UtilParam.show_row_size)
+                        else if (shown_row_cnt > UtilParam.show_row_size)
                         {
                             // This keeps the newest show_row_size rows in view. For example, 100
                             // rows with show_row_size 14 start the view at row 86.
-                            dgv_data_info.FirstDisplayedScrollingRowIndex = sel_show_index - UtilParam.show_row_size;
+                            dgv_data_info.FirstDisplayedScrollingRowIndex = shown_row_cnt - UtilParam.show_row_size;
                         }
                         else
                         {
-                            dgv_data_info.FirstDisplayedScrollingRowIndex = sel_show_index - 1;
+                            dgv_data_info.FirstDisplayedScrollingRowIndex = shown_row_cnt - 1;
                         }
                     }
                 }
@@ -3194,7 +3193,7 @@ namespace Usb_can
             {
                 // The keys here must match the TryGetValue names in the constructor, one
                 // "key:value" per line. Values containing a line break would split the entry.
-                String show_go_str = "export_folder_url:" + UtilParam.export_folder_url +
+                String set_text = "export_folder_url:" + UtilParam.export_folder_url +
                "\nlang_user:" + UtilParam.lang_user+
                "\nshow_id_f:" + ShowDgvSet.show_id_f +
                "\nchl:" + Send_Data_E_all.chl +
@@ -3239,7 +3238,7 @@ namespace Usb_can
                 {
                     FileStream fs = new FileStream("C:\\dalvavik\\can_set_usbby4.txt", FileMode.Create, FileAccess.Write);//创建写入文件  
                     StreamWriter sw = new StreamWriter(fs);
-                    sw.Write(show_go_str);
+                    sw.Write(set_text);
                     sw.Close();
                     fs.Flush();
                     fs.Close();
@@ -3248,7 +3247,7 @@ namespace Usb_can
                 {
                     FileStream fs = new FileStream("C:\\dalvavik\\can_set_usbby4.txt", FileMode.Create, FileAccess.Write);//创建写入文件  
                     StreamWriter sw = new StreamWriter(fs);
-                    sw.WriteLine(show_go_str);
+                    sw.WriteLine(set_text);
                     sw.Close();
                     fs.Close();
                 }
@@ -3358,9 +3357,9 @@ namespace Usb_can
                     string title_show = "序号,时间标识,源通道,帧ID,帧类型,帧格式,CAN类型,方向,长度,数据";
                     real_file_url = UtilParam.real_time_addr + Path.DirectorySeparatorChar + "export_file" + Util.getTimeFile() + "_" + (cnt_file_save_create++) + ".csv";
                     fs = new FileStream(real_file_url, FileMode.Create, FileAccess.Write);//创建写入文件  
-                    sr = new StreamWriter(fs);
+                    real_file_sw = new StreamWriter(fs);
 
-                    sr.WriteLine(title_show);
+                    real_file_sw.WriteLine(title_show);
                     sava_row = 1;
                     if (write_t != null)
                     {
@@ -3375,9 +3374,9 @@ namespace Usb_can
                 }
                 else
                 {
-                    if (sr != null)
+                    if (real_file_sw != null)
                     {
-                        sr.Close();
+                        real_file_sw.Close();
                     }
                     if (fs != null)
                     {
@@ -3385,9 +3384,9 @@ namespace Usb_can
                     }
                     //清空当前文件
                     fs = new FileStream(real_file_url, FileMode.Create, FileAccess.Write);//创建写入文件  
-                    sr = new StreamWriter(fs);
-                    sr.WriteLine("");
-                    sr.Close();
+                    real_file_sw = new StreamWriter(fs);
+                    real_file_sw.WriteLine("");
+                    real_file_sw.Close();
                     fs.Close();
                     // Unchecking here raises cb_rtime_save_file_CheckedChanged, whose else branch
                     // aborts the writer and closes the files.
@@ -3422,9 +3421,7 @@ namespace Usb_can
                 {
                     if (!ringBuffer_C_List.IsEmpty())
                     {
-                        Data_show data_Show = ringBuffer_C_List.Dequeue();
-
-                        writeCsvRTimeData(data_Show);
+                        writeCsvRTimeData(ringBuffer_C_List.Dequeue());
 
                     }
                 }
@@ -3463,9 +3460,9 @@ namespace Usb_can
                     write_t.Abort();
                 }
                 UtilParam.is_rtime_use = false;
-                if (sr != null)
+                if (real_file_sw != null)
                 {
-                    sr.Close();
+                    real_file_sw.Close();
                 }
 
                 if (fs != null)
@@ -3725,15 +3722,15 @@ namespace Usb_can
                 tsl_l_conn.Text = "✔掉线重连";
             }
         }
-        int c_s = 0;
+        int sel_show_click_cnt = 0;
         private void p_sel_show_t_Click(object sender, EventArgs e)
         {
-            c_s++;
+            sel_show_click_cnt++;
             // Every 30 clicks on the panel toggle txt_test_temp between hidden and visible.
-            if (c_s == 30)
+            if (sel_show_click_cnt == 30)
             {
                 txt_test_temp.Visible = !(txt_test_temp.Visible);
-                c_s = 0;
+                sel_show_click_cnt = 0;
             }
         }
 
