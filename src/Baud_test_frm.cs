@@ -57,7 +57,7 @@ namespace Usb_can
                     // 与 getReadDevByUart 相同，最多等待约 1 s
                     for (int i = 0; i < 1000 && UtilParam.can_baud_dect_recv_flag == 0; i++)
                     {
-                        Util.delayUs(1);
+                        Util.delayMs(1);
                     }
                     Baud_Show b = new Baud_Show();
                     b.baud = baud + "kbps";

@@ -218,7 +218,7 @@ namespace Usb_can
                 btn_close_noinfo.Visible = false;
                 byte ret = 0;
                 // open_con_port is tried for i = 0 through 20, so at most 21 times, with
-                // Util.delayUs(100) between tries. It stops early as soon as one try returns 1.
+                // Util.delayMs(100) between tries. It stops early as soon as one try returns 1.
                 for (int i = 0; ; i++)
                 {
                     ret = open_con_port(strPortName,0);
@@ -231,7 +231,7 @@ namespace Usb_can
                         break;
                     }
                     
-                    Util.delayUs(100);
+                    Util.delayMs(100);
                 }
                 
             }
@@ -261,7 +261,7 @@ namespace Usb_can
             form1_all.clearBufSer();
             form1_all.open_rev();
 
-            Util.delayUs(1);
+            Util.delayMs(1);
             Info res = form1_all.getReadDevByUart();
             if (!res.iscomplete)
             {
@@ -539,7 +539,7 @@ namespace Usb_can
                     UtilParam.is_firing_can3 = isfiring3;
                 }
                 // Runs whether or not the port closed.
-                form1_all.close_rev_by_my_t();
+                form1_all.close_usb_recv_t();
             }
             catch(Exception ex)
             {

@@ -74,7 +74,7 @@ namespace Usb_can
         /// </summary>
         private long cnt_real_head_c = 0;
         private long cnt_head_1 = 0;//测试用
-        private Thread rev_by_my;
+        private Thread usb_recv_t;
         private byte[] usb_recv_frame = new byte[UtilParam.USB_RECV_FRAME_MAX_LEN];//读串口数据数组
         private byte[] usb_temp_recv_frame = new byte[UtilParam.USB_RECV_FRAME_MAX_LEN];//长帧最大接受数据
         private int usb_recv_len = 0;//读取串口数据到的长度
@@ -610,11 +610,11 @@ namespace Usb_can
                 // Any earlier receive thread is aborted, and the loop waits until it has ended
                 // before a new one starts. Only one thread should read the port and the shared
                 // split fields.
-                while (rev_by_my != null)
+                while (usb_recv_t != null)
                 {
-                    if (rev_by_my.IsAlive)
+                    if (usb_recv_t.IsAlive)
                     {
-                        rev_by_my.Abort();
+                        usb_recv_t.Abort();
                     }
                     else
                     {
@@ -623,8 +623,8 @@ namespace Usb_can
                     System.Threading.Thread.Sleep(1);
                 }
                
-                rev_by_my = new Thread(Thread_usb_recv);
-                rev_by_my.Start();
+                usb_recv_t = new Thread(Thread_usb_recv);
+                usb_recv_t.Start();
                 lb_office_status.Text = "";
             }
             catch (Exception e1)
@@ -632,13 +632,13 @@ namespace Usb_can
                 //串口连接异常
             }
         }
-        public void close_rev_by_my_t()
+        public void close_usb_recv_t()
         {
-            if (rev_by_my != null)
+            if (usb_recv_t != null)
             {
-                if (rev_by_my.IsAlive)
+                if (usb_recv_t.IsAlive)
                 {
-                    rev_by_my.Abort();
+                    usb_recv_t.Abort();
                 }
             }
         }
@@ -998,7 +998,7 @@ namespace Usb_can
                         }
                         // Up to 10 queued frames are decoded right after each read, on this same
                         // thread.
-                        update_scroll_data_ttt();
+                        update_scroll_data();
                         // Sending is driven from the receive thread, so sends and reads never
                         // overlap. A single-send run (send_start) takes precedence over group
                         // sending, and reset_c raises enable_flag_send_prio to pause both.
@@ -1054,7 +1054,7 @@ namespace Usb_can
         /// <summary>
         /// 实时数据更新
         /// </summary>
-        public void update_scroll_data_ttt()
+        public void update_scroll_data()
         {
 
             byte data0 = 0;
@@ -1131,7 +1131,7 @@ namespace Usb_can
                             UtilParam.heart_recv_flag = 1;
                             usb_recv_q._nHead = k_temp;
                             UtilParam.heart_recv_flag = 1;
-                            debug_Frm.show_debug_datac("form1>993> update_scroll_data_ttt:heart_recv_flag", 1);
+                            debug_Frm.show_debug_datac("form1>993> update_scroll_data:heart_recv_flag", 1);
                             return;
                         }
                         else
@@ -1409,7 +1409,7 @@ namespace Usb_can
             int i = 0;
             // In a send buffer, frame[1] is the length and channel-low-bit byte, frame[2] the flag
             // byte, frame[3..6] the ID and frame[7..] the data. That is one position later than
-            // frame_arr in update_scroll_data_ttt, which starts after the length byte.
+            // frame_arr in update_scroll_data, which starts after the length byte.
             byte can_chl = (byte)(((frame[1] >> 7) & 0x01) + ((frame[2] >> 2) & 0x06));
             tx_data_show.chl = "CAN0";
             if (can_chl == 1)
@@ -1832,13 +1832,13 @@ namespace Usb_can
                             break;
                         }
                         timeout_temp_cnt++;
-                        // Waits for at most 1000 polls of Util.delayUs(1), then falls through to
+                        // Waits for at most 1000 polls of Util.delayMs(1), then falls through to
                         // the length check.
                         if (timeout_temp_cnt >= 1000)
                         {
                             break;
                         }
-                        Util.delayUs(1);
+                        Util.delayMs(1);
                     } while (true);
                     // Only a full 533-byte block is accepted. Any other length, including no reply
                     // at all, aborts the whole read.
@@ -2018,7 +2018,7 @@ namespace Usb_can
                             Console.WriteLine("timeout_cnt>>>>" + timeout_temp_cnt);
                             break;
                         }
-                        Util.delayUs(1);
+                        Util.delayMs(1);
                     } while (true);
                     if (UtilParam.cfg_recv_data_flag == 0)
                     {
@@ -2453,7 +2453,7 @@ namespace Usb_can
             UtilParam.lang_user = "1";
         }
         //DataGridView导出CSV
-        public void DataGridViewToExcel(DataGridView dgv)
+        public void DataGridViewToCsv(DataGridView dgv)
         {
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = "Execl files (*.csv)|*.csv";
@@ -2533,14 +2533,14 @@ namespace Usb_can
         /// <param name="e"></param>
         private void btn_save_data_Click(object sender, EventArgs e)
         {
-            DataGridViewToExcel(dgv_data_info);
+            DataGridViewToCsv(dgv_data_info);
         }
         /// <summary>
         /// 相对时延
         /// </summary>
         /// <param name="time"></param>
         /// <returns></returns>
-        public double delayUs(double time)
+        public double delayMs(double time)
         {
             Stopwatch timewatch = new Stopwatch();
             timewatch.Start();
@@ -3161,13 +3161,13 @@ namespace Usb_can
                 send_Data_Frm.stop_m();
                 // The send window is stopped and given a short pause before its settings are
                 // saved.
-                Util.delayUs(30);
+                Util.delayMs(30);
                 send_Data_Frm.save_t();
             }
             if (send_Group_Frm != null)
             {
                 send_Group_Frm.save_t();
-                Util.delayUs(30);
+                Util.delayMs(30);
                 send_Group_Frm.save_t();
             }
             // This builds the group_param_all value read back in the constructor. Records stop at
@@ -3300,7 +3300,7 @@ namespace Usb_can
                 // ends.
                 reset_c(0);
             }
-            // Thread_usb_recv and write_data_t loop forever, and rev_by_my is not a background
+            // Thread_usb_recv and write_data_t loop forever, and usb_recv_t is not a background
             // thread, so the process is killed to make it exit. FormClosed is normally never
             // reached.
             System.Diagnostics.Process.GetCurrentProcess().Kill();
@@ -3627,7 +3627,7 @@ namespace Usb_can
         {
             e.Handled = true;
         }
-        public void cmb_showdgvnum_SelectedIndexChanged()
+        public void rebuild_dgv_rows()
         {
 
             // The rows are rebuilt before clearDGV, because clearDGV writes to rows

@@ -474,7 +474,7 @@ namespace Usb_can
         /// The argument and the result are in milliseconds. The loop keeps the calling thread busy
         /// for the whole wait.
         /// </summary>
-        public double delayUs(double time)
+        public double delayMs(double time)
         {
             Stopwatch sw = new Stopwatch();
             sw.Start();

@@ -43,7 +43,7 @@ namespace Usb_can
             if (show_num != UtilParam.dgv_show_num)
             {
                 UtilParam.dgv_show_num = show_num;
-                form1_cur.cmb_showdgvnum_SelectedIndexChanged();
+                form1_cur.rebuild_dgv_rows();
             }
             this.Close();
         }

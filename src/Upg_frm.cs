@@ -62,7 +62,7 @@ namespace Usb_can
                 // 与 writeDevByUart 相同，每块最多等待600次
                 for (int t = 0; t < 600 && UtilParam.cfg_recv_data_flag == 0; t++)
                 {
-                    Util.delayUs(1);
+                    Util.delayMs(1);
                 }
                 if (UtilParam.cfg_recv_data_flag == 0)
                 {
@@ -84,7 +84,7 @@ namespace Usb_can
                 lb_status.ForeColor = System.Drawing.Color.Red;
             }
             form_cur.close_serial();
-            form_cur.close_rev_by_my_t();
+            form_cur.close_usb_recv_t();
         }
     }
 }

@@ -286,12 +286,12 @@ namespace Usb_can {
             return value;
         }
         /// <param name="time">延时的时间（单位：ms）</param>
-        public static double delayUs(double time)
+        public static double delayMs(double time)
         {
             Stopwatch sw = new Stopwatch();
             sw.Start();
             // Busy-waits on the Stopwatch instead of sleeping, so the thread spins for the whole
-            // delay. The unit of time is milliseconds, despite the method name.
+            // delay.
             while (sw.Elapsed.TotalMilliseconds < time) { }
             sw.Stop();
             // Returns the measured time, which is at least the requested time and may overshoot

@@ -42,9 +42,9 @@ namespace Usb_can.Tests
                     finally
                     {
                         dm.btn_close_ser_m(0);
-                        Ui.Main.close_rev_by_my_t();
+                        Ui.Main.close_usb_recv_t();
                         // Frames still on their way are shown now, not in the next test's grid.
-                        Ui.Main.update_scroll_data_ttt();
+                        Ui.Main.update_scroll_data();
                         Ui.Pump(300);
                     }
                 });

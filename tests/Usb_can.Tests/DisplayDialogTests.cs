@@ -10,7 +10,7 @@ namespace Usb_can.Tests
         static void Receive(Form1 f, byte[] frame)
         {
             Ui.Call(f, "Usb_Data_process", frame, frame.Length);
-            Ui.Call(f, "update_scroll_data_ttt");
+            Ui.Call(f, "update_scroll_data");
         }
 
         /// <summary>显示 > 设置, choosing the row count and id format, then 确认.</summary>

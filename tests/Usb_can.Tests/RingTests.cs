@@ -23,7 +23,7 @@ namespace Usb_can.Tests
                 Ui.Call(f, "Usb_Data_process", chunk, chunk.Length);
                 Assert.Equal(chunk.Length, q.Count);
                 Assert.Equal(q._nSize - chunk.Length, q.get_queue_left_size());
-                f.update_scroll_data_ttt();
+                f.update_scroll_data();
                 Assert.Equal(0, q.Count);
                 Assert.Equal(1, show.Num());
                 Data_show d = show.DeQueue();
