@@ -19,7 +19,7 @@ namespace Usb_can
         private int [] arb_int= UtilParam.arb_int;
         private int[] data_int = UtilParam.data_int;
         private String port_name_all = "";
-        private int can_type_all = 0;    //菜单 0：can0,1：can1,2:启动
+        private int can_m_all = 0;    //菜单 0：can0,1：can1,2:启动
         /// <summary>
         /// can_m selects what is loaded: channel 0, channel 1, or 2. dev_manage_frm is told of a
         /// successful write. form performs the write and receives the rates, and port_name is the
@@ -45,7 +45,7 @@ namespace Usb_can
                 data_list.Add(data_int[i] + "kbps");
             }
             cmb_data_baud.DataSource = data_list;
-            can_type_all = can_m;
+            can_m_all = can_m;
             form_cur = form;
             port_name_all = port_name;
             // can_m == 2 only sets the title. The controls keep their designer defaults and no
@@ -69,7 +69,7 @@ namespace Usb_can
                 v1 = Util.set_bit(v1, 3, (Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data & UtilParam.bit_get[6]) == UtilParam.bit_get[6]);
                 v1 = Util.set_bit(v1, 4, (Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data & UtilParam.bit_get[7]) == UtilParam.bit_get[7]);
                 byte[] temp = new byte[2];
-                temp[0] = (byte)v1;
+                temp[0] = v1;
                 // ToUInt16 over {v1, 0} is just v1 widened to an int.
                 int v = BitConverter.ToUInt16(temp, 0);
                 // A 4-bit field can hold 15; anything above 14 falls back to index 0 so
@@ -87,7 +87,7 @@ namespace Usb_can
                 v1 = Util.set_bit(v1, 2, (Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                 v1 = Util.set_bit(v1, 3, (Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                 v1 = Util.set_bit(v1, 4, (Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                temp[0] = (byte)v1;
+                temp[0] = v1;
                 v = BitConverter.ToUInt16(temp, 0);
                 // The data index is checked against the table length instead, and any out-of-range
                 // value falls back to index 0.
@@ -99,8 +99,8 @@ namespace Usb_can
                 // Only a self_flag of exactly 1 ticks the box.
                 can_self_flag_cust.Checked=(Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.self_flag == 1) ? true:false;
                 txt_baud_c_val.Enabled = can_self_flag_cust.Checked;
-                // d = 0 shows the saved registers without loading presets. It runs after Checked
-                // is restored because an unticked box clears the text.
+                // is_default = 0 shows the saved registers without loading presets. It runs after
+                // Checked is restored because an unticked box clears the text.
                 getCustBaud(0,0);
                 // If this ticks the box, cb_filter_CheckedChanged enables the filter settings
                 // button to match.
@@ -119,7 +119,7 @@ namespace Usb_can
                 v1 = Util.set_bit(v1, 3, (Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data & UtilParam.bit_get[6]) == UtilParam.bit_get[6]);
                 v1 = Util.set_bit(v1, 4, (Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data & UtilParam.bit_get[7]) == UtilParam.bit_get[7]);
                 byte[] temp = new byte[2];
-                temp[0] = (byte)v1;
+                temp[0] = v1;
                 int v = BitConverter.ToUInt16(temp, 0);
                 if (v > 14)
                 {
@@ -134,7 +134,7 @@ namespace Usb_can
                 v1 = Util.set_bit(v1, 2, (Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                 v1 = Util.set_bit(v1, 3, (Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                 v1 = Util.set_bit(v1, 4, (Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                temp[0] = (byte)v1;
+                temp[0] = v1;
                 v = BitConverter.ToUInt16(temp, 0);
                 if (v >= UtilParam.data_int.Length)
                 {
@@ -162,8 +162,8 @@ namespace Usb_can
             txt_focus.Select();
         }
         //获得自定义波特率
-        //d: 0自定义，1默认
-        public void getCustBaud(int can,int d)
+        //is_default: 0自定义，1默认
+        public void getCustBaud(int can,int is_default)
         {
             // Fills txt_baud_c_val from the channel's timing registers in Form1.dEV_S. TSEG1,
             // TSEG2 and SJW are stored minus one, while BRP is used as stored. Only channels 0 and
@@ -173,11 +173,11 @@ namespace Usb_can
             {
                 if (can_self_flag_cust.Checked)
                 {
-                    if (d == 1)
+                    if (is_default == 1)
                     {
-                        // d == 1 writes preset registers straight into the shared configuration;
-                        // the SJW registers keep their old values. These presets remain in
-                        // Form1.dEV_S even if the dialog is then cancelled.
+                        // is_default == 1 writes preset registers straight into the shared
+                        // configuration; the SJW registers keep their old values. These presets
+                        // remain in Form1.dEV_S even if the dialog is then cancelled.
                         Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_BRP = 3;
                         Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_TSEG1 = 13;
                         Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_TSEG2 = 4;
@@ -190,93 +190,93 @@ namespace Usb_can
                     // length.
                     byte[] temp = new byte[2];
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_TSEG1;
-                    int t1 = BitConverter.ToUInt16(temp, 0);
-                    t1 = t1 + 1;
+                    int arb_tseg1 = BitConverter.ToUInt16(temp, 0);
+                    arb_tseg1 = arb_tseg1 + 1;
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_TSEG2;
-                    int t2 = BitConverter.ToUInt16(temp, 0);
-                    t2 = t2 + 1;
+                    int arb_tseg2 = BitConverter.ToUInt16(temp, 0);
+                    arb_tseg2 = arb_tseg2 + 1;
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_SJW;
-                    int t3 = BitConverter.ToUInt16(temp, 0);
-                    t3 = t3 + 1;
-                    int t4 = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_BRP;
+                    int arb_sjw = BitConverter.ToUInt16(temp, 0);
+                    arb_sjw = arb_sjw + 1;
+                    int arb_brp = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_BRP;
                     //计算数据域
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_TSEG1;
-                    int t11 = BitConverter.ToUInt16(temp, 0);
-                    t11 = t11 + 1;
+                    int data_tseg1 = BitConverter.ToUInt16(temp, 0);
+                    data_tseg1 = data_tseg1 + 1;
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_TSEG2;
-                    int t21 = BitConverter.ToUInt16(temp, 0);
-                    t21 = t21 + 1;
+                    int data_tseg2 = BitConverter.ToUInt16(temp, 0);
+                    data_tseg2 = data_tseg2 + 1;
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_SJW;
-                    int t31 = BitConverter.ToUInt16(temp, 0);
-                    t31 = t31 + 1;
-                    int t41 = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_BRP;
+                    int data_sjw = BitConverter.ToUInt16(temp, 0);
+                    data_sjw = data_sjw + 1;
+                    int data_brp = Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_BRP;
                     // Bit rate = 60 MHz / BRP / (SJW+1 + TSEG1+1 + TSEG2+1), shown in kbps to one
-                    // decimal. With the d == 1 presets and an SJW register of 0: 60000000 / 3 / (1
-                    // + 14 + 5) = 1000000, shown as 1000kbps.
-                    double val1 = 60000000.0 / t4 / (t3 + t1 + t2);
-                    val1 = Math.Round((val1 / 1000000) * 1000,1);
+                    // decimal. With the is_default == 1 presets and an SJW register of 0:
+                    // 60000000 / 3 / (1 + 14 + 5) = 1000000, shown as 1000kbps.
+                    double arb_kbps = 60000000.0 / arb_brp / (arb_sjw + arb_tseg1 + arb_tseg2);
+                    arb_kbps = Math.Round((arb_kbps / 1000000) * 1000,1);
                     // Sample point = (SJW+1 + TSEG1+1) over the same sum, as a percent; for the
                     // presets, 15 / 20 = 75. Math.Round defaults to round-half-to-even, so 62.5
                     // shows as 62 and 87.5 shows as 88.
-                    double val = Math.Round(((t3 + t1) * 1.0) / (t3 + t1 + t2) * 100, 2);
-                    val = Math.Round(val, 0);
-                    string str1 = "";
+                    double arb_sp = Math.Round(((arb_sjw + arb_tseg1) * 1.0) / (arb_sjw + arb_tseg1 + arb_tseg2) * 100, 2);
+                    arb_sp = Math.Round(arb_sp, 0);
+                    string arb_hex = "";
                     // Packs the arbitration hex field that btn_confirm_Click parses.
                     // intToBytes(BRP)[1] has set_bit positions 8 down to 3 overwritten by
                     // bit_get[0] to bit_get[5] of SJW+1, in reversed order. Both sides must change
                     // together.
-                    byte[] vvp = FormatConvert.intToBytes(t3);
-                    byte[] vvf = FormatConvert.intToBytes(t4);
-                    vvf[1] = Util.set_bit(vvf[1], 8, (vvp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    vvf[1] = Util.set_bit(vvf[1], 7, (vvp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    vvf[1] = Util.set_bit(vvf[1], 6, (vvp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    vvf[1] = Util.set_bit(vvf[1], 5, (vvp[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    vvf[1] = Util.set_bit(vvf[1], 4, (vvp[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    vvf[1] = Util.set_bit(vvf[1], 3, (vvp[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    byte[] arb_sjw_b = FormatConvert.intToBytes(arb_sjw);
+                    byte[] arb_b = FormatConvert.intToBytes(arb_brp);
+                    arb_b[1] = Util.set_bit(arb_b[1], 8, (arb_sjw_b[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 7, (arb_sjw_b[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 6, (arb_sjw_b[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 5, (arb_sjw_b[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 4, (arb_sjw_b[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 3, (arb_sjw_b[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
 
                     // Four two-digit groups follow: the BRP low byte, the shared BRP/SJW byte,
                     // TSEG1+1 and TSEG2+1. The parser splits on every two characters, so each
                     // group must stay exactly two digits wide.
-                    str1 += FormatConvert.ByteToHexStr(vvf, 1).PadLeft(2, '0');
-                    byte[] vvvb = new byte[1];
-                    vvvb[0] = vvf[1];
-                    str1 += FormatConvert.ByteToHexStr(vvvb, 1).PadLeft(2, '0');
-                    vvf = FormatConvert.intToBytes(t1);
-                    str1 += FormatConvert.ByteToHexStr(vvf, 1).PadLeft(2, '0');
-                    vvf = FormatConvert.intToBytes(t2);
-                    str1 += FormatConvert.ByteToHexStr(vvf, 1).PadLeft(2, '0');
+                    arb_hex += FormatConvert.ByteToHexStr(arb_b, 1).PadLeft(2, '0');
+                    byte[] arb_hi_b = new byte[1];
+                    arb_hi_b[0] = arb_b[1];
+                    arb_hex += FormatConvert.ByteToHexStr(arb_hi_b, 1).PadLeft(2, '0');
+                    arb_b = FormatConvert.intToBytes(arb_tseg1);
+                    arb_hex += FormatConvert.ByteToHexStr(arb_b, 1).PadLeft(2, '0');
+                    arb_b = FormatConvert.intToBytes(arb_tseg2);
+                    arb_hex += FormatConvert.ByteToHexStr(arb_b, 1).PadLeft(2, '0');
 
-                    string str2 = "";
-                    byte[] vvp1 = FormatConvert.intToBytes(t31);
-                    byte[] vvf1 = FormatConvert.intToBytes(t41);
-                    vvf1[1] = Util.set_bit(vvf1[1], 8, (vvp1[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 7, (vvp1[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 6, (vvp1[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 5, (vvp1[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 4, (vvp1[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 3, (vvp1[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    string data_hex = "";
+                    byte[] data_sjw_b = FormatConvert.intToBytes(data_sjw);
+                    byte[] data_b = FormatConvert.intToBytes(data_brp);
+                    data_b[1] = Util.set_bit(data_b[1], 8, (data_sjw_b[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    data_b[1] = Util.set_bit(data_b[1], 7, (data_sjw_b[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    data_b[1] = Util.set_bit(data_b[1], 6, (data_sjw_b[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    data_b[1] = Util.set_bit(data_b[1], 5, (data_sjw_b[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    data_b[1] = Util.set_bit(data_b[1], 4, (data_sjw_b[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    data_b[1] = Util.set_bit(data_b[1], 3, (data_sjw_b[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
 
-                    str2 += FormatConvert.ByteToHexStr(vvf1, 1).PadLeft(2, '0');
-                    byte[] vvvb2 = new byte[1];
-                    vvvb2[0] = vvf1[1];
-                    str2 += FormatConvert.ByteToHexStr(vvvb2, 1).PadLeft(2, '0');
-                    vvf1 = FormatConvert.intToBytes(t11);
-                    str2 += FormatConvert.ByteToHexStr(vvf1, 1).PadLeft(2, '0');
-                    vvf1 = FormatConvert.intToBytes(t21);
-                    str2 += FormatConvert.ByteToHexStr(vvf1, 1).PadLeft(2, '0');
+                    data_hex += FormatConvert.ByteToHexStr(data_b, 1).PadLeft(2, '0');
+                    byte[] data_hi_b = new byte[1];
+                    data_hi_b[0] = data_b[1];
+                    data_hex += FormatConvert.ByteToHexStr(data_hi_b, 1).PadLeft(2, '0');
+                    data_b = FormatConvert.intToBytes(data_tseg1);
+                    data_hex += FormatConvert.ByteToHexStr(data_b, 1).PadLeft(2, '0');
+                    data_b = FormatConvert.intToBytes(data_tseg2);
+                    data_hex += FormatConvert.ByteToHexStr(data_b, 1).PadLeft(2, '0');
 
                     // The data phase uses the same formula. The presets with a data SJW register
                     // of 0 give 60000000 / 1 / (1 + 8 + 3) = 5000000, shown as 5000kbps at 75
                     // percent.
-                    double val11 =60000000.0/ t41 / (t31 + t11 + t21);
-                    val11 = Math.Round((val11 / 1000000) * 1000, 1);
-                    double val2 = Math.Round(((t31 + t11) * 1.0) / (t31 + t11 + t21) * 100, 2);
-                    val2 = Math.Round(val2, 0);
-                    string str= val1+"kbps("+val +"%)," + val11 + "kbps(" + val2+"%),";
+                    double data_kbps =60000000.0/ data_brp / (data_sjw + data_tseg1 + data_tseg2);
+                    data_kbps = Math.Round((data_kbps / 1000000) * 1000, 1);
+                    double data_sp = Math.Round(((data_sjw + data_tseg1) * 1.0) / (data_sjw + data_tseg1 + data_tseg2) * 100, 2);
+                    data_sp = Math.Round(data_sp, 0);
+                    string str= arb_kbps+"kbps("+arb_sp +"%)," + data_kbps + "kbps(" + data_sp+"%),";
                     // The leading 60 is the same clock figure as the 60000000 in the formulas.
                     // btn_confirm_Click skips this field and always uses 60000000.
-                    string str_c = "60," + str1;
-                    str_c = str_c + "," + str2;
+                    string str_c = "60," + arb_hex;
+                    str_c = str_c + "," + data_hex;
                     txt_baud_c_val.Text = str+"(" + str_c+")"; 
                 }
                 else
@@ -290,7 +290,7 @@ namespace Usb_can
                  // Mirror of the channel 0 branch on can1; keep the two in step.
                  if (can_self_flag_cust.Checked)
                 {
-                    if (d == 1)
+                    if (is_default == 1)
                     {
                         Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_BRP = 3;
                         Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_TSEG1 = 13;
@@ -301,75 +301,75 @@ namespace Usb_can
                     }
                     byte[] temp = new byte[2];
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_TSEG1;
-                    int t1 = BitConverter.ToUInt16(temp, 0);
-                    t1 = t1 + 1;
+                    int arb_tseg1 = BitConverter.ToUInt16(temp, 0);
+                    arb_tseg1 = arb_tseg1 + 1;
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_TSEG2;
-                    int t2 = BitConverter.ToUInt16(temp, 0);
-                    t2 = t2 + 1;
+                    int arb_tseg2 = BitConverter.ToUInt16(temp, 0);
+                    arb_tseg2 = arb_tseg2 + 1;
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_SJW;
-                    int t3 = BitConverter.ToUInt16(temp, 0);
-                    t3 = t3 + 1;
-                    int t4 = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_BRP;
+                    int arb_sjw = BitConverter.ToUInt16(temp, 0);
+                    arb_sjw = arb_sjw + 1;
+                    int arb_brp = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_BRP;
                     //计算数据域
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_TSEG1;
-                    int t11 = BitConverter.ToUInt16(temp, 0);
-                    t11 = t11 + 1;
+                    int data_tseg1 = BitConverter.ToUInt16(temp, 0);
+                    data_tseg1 = data_tseg1 + 1;
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_TSEG2;
-                    int t21 = BitConverter.ToUInt16(temp, 0);
-                    t21 = t21 + 1;
+                    int data_tseg2 = BitConverter.ToUInt16(temp, 0);
+                    data_tseg2 = data_tseg2 + 1;
                     temp[0] = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_SJW;
-                    int t31 = BitConverter.ToUInt16(temp, 0);
-                    t31 = t31 + 1;
-                    int t41 = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_BRP;
-                    double val1 = 60000000.0 / t4 / (t3 + t1 + t2);
-                    val1 = Math.Round((val1 / 1000000) * 1000,1);
-                    double val = Math.Round(((t3 + t1) * 1.0) / (t3 + t1 + t2) * 100, 2);
-                    val = Math.Round(val, 0);
-                    string str1 = "";
-                    byte[] vvp = FormatConvert.intToBytes(t3);
-                    byte[] vvf = FormatConvert.intToBytes(t4);
-                    vvf[1] = Util.set_bit(vvf[1], 8, (vvp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    vvf[1] = Util.set_bit(vvf[1], 7, (vvp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    vvf[1] = Util.set_bit(vvf[1], 6, (vvp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    vvf[1] = Util.set_bit(vvf[1], 5, (vvp[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    vvf[1] = Util.set_bit(vvf[1], 4, (vvp[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    vvf[1] = Util.set_bit(vvf[1], 3, (vvp[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    int data_sjw = BitConverter.ToUInt16(temp, 0);
+                    data_sjw = data_sjw + 1;
+                    int data_brp = Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_BRP;
+                    double arb_kbps = 60000000.0 / arb_brp / (arb_sjw + arb_tseg1 + arb_tseg2);
+                    arb_kbps = Math.Round((arb_kbps / 1000000) * 1000,1);
+                    double arb_sp = Math.Round(((arb_sjw + arb_tseg1) * 1.0) / (arb_sjw + arb_tseg1 + arb_tseg2) * 100, 2);
+                    arb_sp = Math.Round(arb_sp, 0);
+                    string arb_hex = "";
+                    byte[] arb_sjw_b = FormatConvert.intToBytes(arb_sjw);
+                    byte[] arb_b = FormatConvert.intToBytes(arb_brp);
+                    arb_b[1] = Util.set_bit(arb_b[1], 8, (arb_sjw_b[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 7, (arb_sjw_b[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 6, (arb_sjw_b[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 5, (arb_sjw_b[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 4, (arb_sjw_b[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    arb_b[1] = Util.set_bit(arb_b[1], 3, (arb_sjw_b[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
 
-                    str1 += FormatConvert.ByteToHexStr(vvf, 1).PadLeft(2, '0');
-                    byte[] vvvb = new byte[1];
-                    vvvb[0] = vvf[1];
-                    str1 += FormatConvert.ByteToHexStr(vvvb, 1).PadLeft(2, '0');
-                    vvf = FormatConvert.intToBytes(t1);
-                    str1 += FormatConvert.ByteToHexStr(vvf, 1).PadLeft(2, '0');
-                    vvf = FormatConvert.intToBytes(t2);
-                    str1 += FormatConvert.ByteToHexStr(vvf, 1).PadLeft(2, '0');
+                    arb_hex += FormatConvert.ByteToHexStr(arb_b, 1).PadLeft(2, '0');
+                    byte[] arb_hi_b = new byte[1];
+                    arb_hi_b[0] = arb_b[1];
+                    arb_hex += FormatConvert.ByteToHexStr(arb_hi_b, 1).PadLeft(2, '0');
+                    arb_b = FormatConvert.intToBytes(arb_tseg1);
+                    arb_hex += FormatConvert.ByteToHexStr(arb_b, 1).PadLeft(2, '0');
+                    arb_b = FormatConvert.intToBytes(arb_tseg2);
+                    arb_hex += FormatConvert.ByteToHexStr(arb_b, 1).PadLeft(2, '0');
 
-                    string str2 = "";
-                    byte[] vvp1 = FormatConvert.intToBytes(t31);
-                    byte[] vvf1 = FormatConvert.intToBytes(t41);
-                    vvf1[1] = Util.set_bit(vvf1[1], 8, (vvp1[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 7, (vvp1[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 6, (vvp1[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 5, (vvp1[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 4, (vvp1[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    vvf1[1] = Util.set_bit(vvf1[1], 3, (vvp1[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    string data_hex = "";
+                    byte[] data_sjw_b = FormatConvert.intToBytes(data_sjw);
+                    byte[] data_b = FormatConvert.intToBytes(data_brp);
+                    data_b[1] = Util.set_bit(data_b[1], 8, (data_sjw_b[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    data_b[1] = Util.set_bit(data_b[1], 7, (data_sjw_b[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    data_b[1] = Util.set_bit(data_b[1], 6, (data_sjw_b[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    data_b[1] = Util.set_bit(data_b[1], 5, (data_sjw_b[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    data_b[1] = Util.set_bit(data_b[1], 4, (data_sjw_b[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    data_b[1] = Util.set_bit(data_b[1], 3, (data_sjw_b[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
 
-                    str2 += FormatConvert.ByteToHexStr(vvf1, 1).PadLeft(2, '0');
-                    byte[] vvvb2 = new byte[1];
-                    vvvb2[0] = vvf1[1];
-                    str2 += FormatConvert.ByteToHexStr(vvvb2, 1).PadLeft(2, '0');
-                    vvf1 = FormatConvert.intToBytes(t11);
-                    str2 += FormatConvert.ByteToHexStr(vvf1, 1).PadLeft(2, '0');
-                    vvf1 = FormatConvert.intToBytes(t21);
-                    str2 += FormatConvert.ByteToHexStr(vvf1, 1).PadLeft(2, '0');
+                    data_hex += FormatConvert.ByteToHexStr(data_b, 1).PadLeft(2, '0');
+                    byte[] data_hi_b = new byte[1];
+                    data_hi_b[0] = data_b[1];
+                    data_hex += FormatConvert.ByteToHexStr(data_hi_b, 1).PadLeft(2, '0');
+                    data_b = FormatConvert.intToBytes(data_tseg1);
+                    data_hex += FormatConvert.ByteToHexStr(data_b, 1).PadLeft(2, '0');
+                    data_b = FormatConvert.intToBytes(data_tseg2);
+                    data_hex += FormatConvert.ByteToHexStr(data_b, 1).PadLeft(2, '0');
 
-                    double val11 = 60000000.0 / t41 / (t31 + t11 + t21);
-                    val11 = Math.Round((val11 / 1000000) * 1000, 1);
-                    double val2 = Math.Round(((t31 + t11) * 1.0) / (t31 + t11 + t21) * 100, 2);
-                    val2 = Math.Round(val2, 0);
-                    string str = val1 + "kbps(" + val + "%)," + val11 + "kbps(" + val2 + "%),";
-                    string str_c = "60," + str1;
-                    str_c = str_c + "," + str2;
+                    double data_kbps = 60000000.0 / data_brp / (data_sjw + data_tseg1 + data_tseg2);
+                    data_kbps = Math.Round((data_kbps / 1000000) * 1000, 1);
+                    double data_sp = Math.Round(((data_sjw + data_tseg1) * 1.0) / (data_sjw + data_tseg1 + data_tseg2) * 100, 2);
+                    data_sp = Math.Round(data_sp, 0);
+                    string str = arb_kbps + "kbps(" + arb_sp + "%)," + data_kbps + "kbps(" + data_sp + "%),";
+                    string str_c = "60," + arb_hex;
+                    str_c = str_c + "," + data_hex;
                     txt_baud_c_val.Text = str + "(" + str_c + ")";
                 }
                 else
@@ -408,15 +408,15 @@ namespace Usb_can
         private void btn_filter_set_Click(object sender, EventArgs e)
         {
             // The filter dialog is modal and receives this dialog's channel number.
-            Can_filter_frm filter_set = new Can_filter_frm(this.can_type_all);
+            Can_filter_frm filter_set = new Can_filter_frm(this.can_m_all);
             filter_set.ShowDialog();
             filter_set.Dispose();
         }
 
         private void btn_cal_Click(object sender, EventArgs e)
         {
-            CalForm filter_set = new CalForm(0);
-            filter_set.ShowDialog();
+            CalForm cal_frm = new CalForm(0);
+            cal_frm.ShowDialog();
         }
 
         //粘贴
@@ -441,11 +441,11 @@ namespace Usb_can
         {
             
            
-            // Copies the dialog into Form1.dEV_S for channel can_type_all (0 to 3) and writes the
+            // Copies the dialog into Form1.dEV_S for channel can_m_all (0 to 3) and writes the
             // configuration over port_name_all. The four channel branches differ only in the
             // channel field they touch and the channel number passed to giveBaudSet.
             Info dEV_R;
-            if (can_type_all == 0)
+            if (can_m_all == 0)
             {
                 // Set before the write so the sent configuration enables this channel; it is
                 // rolled back below if the write fails.
@@ -515,16 +515,14 @@ namespace Usb_can
                     // data index bits 0 to 3 go to positions 1 to 4 (the low 4 bits). An index
                     // above 15 loses its upper bits. For example, arbitration index 5 and data
                     // index 3 give arbit_data 0x53, which the constructor reads back as 5 and 3.
-                    int temp1 = cmb_arb_baud.SelectedIndex;    //仲裁域波特率
-                    byte[] temp = FormatConvert.intToBytes(temp1);
+                    byte[] temp = FormatConvert.intToBytes(cmb_arb_baud.SelectedIndex);    //仲裁域波特率
                     Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data, 5, (temp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data, 6, (temp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data, 7, (temp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data, 8, (temp[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);                
                 }
                 {
-                    int temp2 = cmb_data_baud.SelectedIndex;   //数据域波特率
-                    byte[] temp = FormatConvert.intToBytes(temp2);
+                    byte[] temp = FormatConvert.intToBytes(cmb_data_baud.SelectedIndex);   //数据域波特率
                     Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data, 1, (temp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data, 2, (temp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_data, 3, (temp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
@@ -541,7 +539,7 @@ namespace Usb_can
                 {
                     if (!txt_baud_c_val.Text.Equals(""))
                     {
-                        string tt1 = txt_baud_c_val.Text.ToString().Replace("(", "");
+                        string tt1 = txt_baud_c_val.Text.Replace("(", "");
                         tt1 = tt1.Replace(")", "");
                         // The text must have the layout getCustBaud writes:
                         // "<rate>kbps(<sp>%),<rate>kbps(<sp>%),(60,<arb hex>,<data hex>)". With
@@ -558,25 +556,25 @@ namespace Usb_can
                             byte[] aa = FormatConvert.StrToHexByte(vbs[2]);
                             byte[] bbb = new byte[4];
                             bbb[0] = aa[0];
-                            int vvv = BitConverter.ToUInt16(bbb, 0);
+                            int arb_tseg1 = BitConverter.ToUInt16(bbb, 0);
                             // The text carries each register plus one, so one is subtracted here.
                             // A 0 stays 0 instead of going negative.
-                            if(vvv>0)
+                            if(arb_tseg1>0)
                             {
-                                vvv = vvv - 1;
+                                arb_tseg1 = arb_tseg1 - 1;
                             }
-                            byte[] ccc = FormatConvert.intToBytes(vvv);
+                            byte[] ccc = FormatConvert.intToBytes(arb_tseg1);
                             Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_TSEG1 =ccc[0];
 
                             byte[] aa1 = FormatConvert.StrToHexByte(vbs[3]);
                             byte[] bbb1 = new byte[4];
                             bbb1[0] = aa1[0];
-                            int vvv1 = BitConverter.ToUInt16(bbb1, 0);
-                            if (vvv1 > 0)
+                            int arb_tseg2 = BitConverter.ToUInt16(bbb1, 0);
+                            if (arb_tseg2 > 0)
                             {
-                                vvv1 = vvv1 - 1;
+                                arb_tseg2 = arb_tseg2 - 1;
                             }
-                            byte[] ccc1 = FormatConvert.intToBytes(vvv1);
+                            byte[] ccc1 = FormatConvert.intToBytes(arb_tseg2);
                             Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_TSEG2 = ccc1[0];
                             byte[] m0 = new byte[2];
                             m0[0] = FormatConvert.StrToHexByte(vbs[0])[0];
@@ -591,10 +589,10 @@ namespace Usb_can
                             m0[1] = Util.set_bit(m0[1], 6, false);
                             m0[1] = Util.set_bit(m0[1], 7, false);
                             m0[1] = Util.set_bit(m0[1], 8, false);
-                            // vvuv keeps the unsigned value for the rate below; the register
+                            // arb_brp keeps the unsigned value for the rate below; the register
                             // receives it as a short.
-                            UInt16 vvuv = BitConverter.ToUInt16(m0, 0);
-                            Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_BRP = (short)vvuv;
+                            UInt16 arb_brp = BitConverter.ToUInt16(m0, 0);
+                            Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_BRP = (short)arb_brp;
 
                             byte[] eee = FormatConvert.StrToHexByte(vbs[1]);
                             byte m2=0;
@@ -609,12 +607,12 @@ namespace Usb_can
                             m2 = Util.set_bit(m2, 6, (eee[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                             byte[] bbb2 = new byte[4];
                             bbb2[0] = m2;
-                            int vvv2 = BitConverter.ToUInt16(bbb2, 0);
-                            if (vvv2 > 0)
+                            int arb_sjw = BitConverter.ToUInt16(bbb2, 0);
+                            if (arb_sjw > 0)
                             {
-                                vvv2 = vvv2 - 1;
+                                arb_sjw = arb_sjw - 1;
                             }
-                            byte[] ccc2 = FormatConvert.intToBytes(vvv2);
+                            byte[] ccc2 = FormatConvert.intToBytes(arb_sjw);
                             Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.arbit_SJW = ccc2[0];
 
 
@@ -624,23 +622,23 @@ namespace Usb_can
                             byte[] aa2 = FormatConvert.StrToHexByte(vbs1[2]);
                             byte[] bbb3 = new byte[4];
                             bbb3[0] = aa2[0];
-                            int vvv11 = BitConverter.ToUInt16(bbb3, 0);
-                            if (vvv11 > 0)
+                            int data_tseg1 = BitConverter.ToUInt16(bbb3, 0);
+                            if (data_tseg1 > 0)
                             {
-                                vvv11 = vvv11 - 1;
+                                data_tseg1 = data_tseg1 - 1;
                             }
-                            byte[] ccc11 = FormatConvert.intToBytes(vvv11);
+                            byte[] ccc11 = FormatConvert.intToBytes(data_tseg1);
                             Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_TSEG1 = ccc11[0];
 
                             byte[] aa12 = FormatConvert.StrToHexByte(vbs1[3]);
                             byte[] bbb12 = new byte[4];
                             bbb12[0] = aa12[0];
-                            int vvv12 = BitConverter.ToUInt16(bbb12, 0);
-                            if (vvv12 > 0)
+                            int data_tseg2 = BitConverter.ToUInt16(bbb12, 0);
+                            if (data_tseg2 > 0)
                             {
-                                vvv12 = vvv12 - 1;
+                                data_tseg2 = data_tseg2 - 1;
                             }
-                            byte[] ccc12 = FormatConvert.intToBytes(vvv12);
+                            byte[] ccc12 = FormatConvert.intToBytes(data_tseg2);
                             Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_TSEG2 = ccc12[0];
                             byte[] m3 = new byte[2];
                             m3[0] = FormatConvert.StrToHexByte(vbs1[0])[0];
@@ -651,8 +649,8 @@ namespace Usb_can
                             m3[1] = Util.set_bit(m3[1], 6, false);
                             m3[1] = Util.set_bit(m3[1], 7, false);
                             m3[1] = Util.set_bit(m3[1], 8, false);
-                            UInt16 vvvv = BitConverter.ToUInt16(m3, 0);
-                            Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_BRP = (short)vvvv;
+                            UInt16 data_brp = BitConverter.ToUInt16(m3, 0);
+                            Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_BRP = (short)data_brp;
 
                             byte[] eee22 = FormatConvert.StrToHexByte(vbs1[1]);
                             byte m21 = 0;
@@ -664,26 +662,26 @@ namespace Usb_can
                             m21 = Util.set_bit(m21, 6, (eee22[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                             byte[] bbb23 = new byte[4];
                             bbb23[0] = m21;
-                            int vvv23 = BitConverter.ToUInt16(bbb23, 0);
-                            if (vvv23 > 0)
+                            int data_sjw = BitConverter.ToUInt16(bbb23, 0);
+                            if (data_sjw > 0)
                             {
-                                vvv23 = vvv23 - 1;
+                                data_sjw = data_sjw - 1;
                             }
-                            byte[] ccc23 = FormatConvert.intToBytes(vvv23);
+                            byte[] ccc23 = FormatConvert.intToBytes(data_sjw);
                             Form1.dEV_S.dEV_CFG_UNION.para.can0.baud.data_SJW = ccc23[0];
 
                             // The rates use the decoded registers plus one, which is the same
                             // formula getCustBaud displays. A text produced there therefore yields
                             // the same kbps here. A BRP of 0 makes the double division give
                             // Infinity rather than throw.
-                            double val1 = 60000000.0 / vvuv / ((vvv2+1)+ (vvv + 1) + (vvv1+1));
-                            val1 = Math.Round((val1 / 1000000) * 1000, 1);
-                            double valf = 60000000.0 / vvvv / ((vvv23 + 1) + (vvv11 + 1) + (vvv12 + 1));
-                            valf = Math.Round((valf / 1000000) * 1000, 1);
+                            double arb_kbps = 60000000.0 / arb_brp / ((arb_sjw+1)+ (arb_tseg1 + 1) + (arb_tseg2+1));
+                            arb_kbps = Math.Round((arb_kbps / 1000000) * 1000, 1);
+                            double data_kbps = 60000000.0 / data_brp / ((data_sjw + 1) + (data_tseg1 + 1) + (data_tseg2 + 1));
+                            data_kbps = Math.Round((data_kbps / 1000000) * 1000, 1);
                             // This second call replaces the table rates sent above with the rates
                             // from the custom registers. It only runs when the text parses into
                             // five fields.
-                            form_cur.giveBaudSet(val1, valf, 0, cb_filter.Checked);
+                            form_cur.giveBaudSet(arb_kbps, data_kbps, 0, cb_filter.Checked);
                         }
                     }
                 }
@@ -693,7 +691,7 @@ namespace Usb_can
                 UtilParam.is_firing_can0 = 1;
 
             }
-            else if (can_type_all == 1)
+            else if (can_m_all == 1)
             {
                 Form1.dEV_S.dEV_CFG_UNION.para.can1.enable_flag_no = 1;
                 //协议
@@ -750,16 +748,14 @@ namespace Usb_can
                 }
 
                 {
-                    int temp1 = cmb_arb_baud.SelectedIndex;    //仲裁域波特率
-                    byte[] temp = FormatConvert.intToBytes(temp1);
+                    byte[] temp = FormatConvert.intToBytes(cmb_arb_baud.SelectedIndex);    //仲裁域波特率
                     Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data, 5, (temp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data, 6, (temp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data, 7, (temp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data, 8, (temp[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
                 }
                 {
-                    int temp2 = cmb_data_baud.SelectedIndex;   //数据域波特率
-                    byte[] temp = FormatConvert.intToBytes(temp2);
+                    byte[] temp = FormatConvert.intToBytes(cmb_data_baud.SelectedIndex);   //数据域波特率
                     Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data, 1, (temp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data, 2, (temp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_data, 3, (temp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
@@ -772,7 +768,7 @@ namespace Usb_can
                 {
                     if (!txt_baud_c_val.Text.Equals(""))
                     {
-                        string tt1 = txt_baud_c_val.Text.ToString().Replace("(", "");
+                        string tt1 = txt_baud_c_val.Text.Replace("(", "");
                         tt1 = tt1.Replace(")", "");
                         // Same five-field layout and register decoding as the channel 0 parser.
                         string[] ttvs = tt1.Split(',');
@@ -782,23 +778,23 @@ namespace Usb_can
                             byte[] aa = FormatConvert.StrToHexByte(vbs[2]);
                             byte[] bbb = new byte[4];
                             bbb[0] = aa[0];
-                            int vvv = BitConverter.ToUInt16(bbb, 0);
-                            if (vvv > 0)
+                            int arb_tseg1 = BitConverter.ToUInt16(bbb, 0);
+                            if (arb_tseg1 > 0)
                             {
-                                vvv = vvv - 1;
+                                arb_tseg1 = arb_tseg1 - 1;
                             }
-                            byte[] ccc = FormatConvert.intToBytes(vvv);
+                            byte[] ccc = FormatConvert.intToBytes(arb_tseg1);
                             Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_TSEG1 = ccc[0];
 
                             byte[] aa1 = FormatConvert.StrToHexByte(vbs[3]);
                             byte[] bbb1 = new byte[4];
                             bbb1[0] = aa1[0];
-                            int vvv1 = BitConverter.ToUInt16(bbb1, 0);
-                            if (vvv1 > 0)
+                            int arb_tseg2 = BitConverter.ToUInt16(bbb1, 0);
+                            if (arb_tseg2 > 0)
                             {
-                                vvv1 = vvv1 - 1;
+                                arb_tseg2 = arb_tseg2 - 1;
                             }
-                            byte[] ccc1 = FormatConvert.intToBytes(vvv1);
+                            byte[] ccc1 = FormatConvert.intToBytes(arb_tseg2);
                             Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_TSEG2 = ccc1[0];
                             byte[] m0 = new byte[2];
                             m0[0] = FormatConvert.StrToHexByte(vbs[0])[0];
@@ -809,8 +805,8 @@ namespace Usb_can
                             m0[1] = Util.set_bit(m0[1], 6, false);
                             m0[1] = Util.set_bit(m0[1], 7, false);
                             m0[1] = Util.set_bit(m0[1], 8, false);
-                            UInt16 vvuv = BitConverter.ToUInt16(m0, 0);
-                            Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_BRP = (short)vvuv;
+                            UInt16 arb_brp = BitConverter.ToUInt16(m0, 0);
+                            Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_BRP = (short)arb_brp;
 
                             byte[] eee = FormatConvert.StrToHexByte(vbs[1]);
                             byte m2 = 0;
@@ -822,12 +818,12 @@ namespace Usb_can
                             m2 = Util.set_bit(m2, 6, (eee[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                             byte[] bbb2 = new byte[4];
                             bbb2[0] = m2;
-                            int vvv2 = BitConverter.ToUInt16(bbb2, 0);
-                            if (vvv2 > 0)
+                            int arb_sjw = BitConverter.ToUInt16(bbb2, 0);
+                            if (arb_sjw > 0)
                             {
-                                vvv2 = vvv2 - 1;
+                                arb_sjw = arb_sjw - 1;
                             }
-                            byte[] ccc2 = FormatConvert.intToBytes(vvv2);
+                            byte[] ccc2 = FormatConvert.intToBytes(arb_sjw);
                             Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.arbit_SJW = ccc2[0];
 
 
@@ -835,23 +831,23 @@ namespace Usb_can
                             byte[] aa2 = FormatConvert.StrToHexByte(vbs1[2]);
                             byte[] bbb3 = new byte[4];
                             bbb3[0] = aa2[0];
-                            int vvv11 = BitConverter.ToUInt16(bbb3, 0);
-                            if (vvv11 > 0)
+                            int data_tseg1 = BitConverter.ToUInt16(bbb3, 0);
+                            if (data_tseg1 > 0)
                             {
-                                vvv11 = vvv11 - 1;
+                                data_tseg1 = data_tseg1 - 1;
                             }
-                            byte[] ccc11 = FormatConvert.intToBytes(vvv11);
+                            byte[] ccc11 = FormatConvert.intToBytes(data_tseg1);
                             Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_TSEG1 = ccc11[0];
 
                             byte[] aa12 = FormatConvert.StrToHexByte(vbs1[3]);
                             byte[] bbb12 = new byte[4];
                             bbb12[0] = aa12[0];
-                            int vvv12 = BitConverter.ToUInt16(bbb12, 0);
-                            if (vvv12 > 0)
+                            int data_tseg2 = BitConverter.ToUInt16(bbb12, 0);
+                            if (data_tseg2 > 0)
                             {
-                                vvv12 = vvv12 - 1;
+                                data_tseg2 = data_tseg2 - 1;
                             }
-                            byte[] ccc12 = FormatConvert.intToBytes(vvv12);
+                            byte[] ccc12 = FormatConvert.intToBytes(data_tseg2);
                             Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_TSEG2 = ccc12[0];
                             byte[] m3 = new byte[2];
                             m3[0] = FormatConvert.StrToHexByte(vbs1[0])[0];
@@ -862,8 +858,8 @@ namespace Usb_can
                             m3[1] = Util.set_bit(m3[1], 6, false);
                             m3[1] = Util.set_bit(m3[1], 7, false);
                             m3[1] = Util.set_bit(m3[1], 8, false);
-                            UInt16 vvvv = BitConverter.ToUInt16(m3, 0);
-                            Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_BRP = (short)vvvv;
+                            UInt16 data_brp = BitConverter.ToUInt16(m3, 0);
+                            Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_BRP = (short)data_brp;
 
                             byte[] eee22 = FormatConvert.StrToHexByte(vbs1[1]);
                             byte m21 = 0;
@@ -875,25 +871,25 @@ namespace Usb_can
                             m21 = Util.set_bit(m21, 6, (eee22[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                             byte[] bbb23 = new byte[4];
                             bbb23[0] = m21;
-                            int vvv23 = BitConverter.ToUInt16(bbb23, 0);
-                            if (vvv23 > 0)
+                            int data_sjw = BitConverter.ToUInt16(bbb23, 0);
+                            if (data_sjw > 0)
                             {
-                                vvv23 = vvv23 - 1;
+                                data_sjw = data_sjw - 1;
                             }
-                            byte[] ccc23 = FormatConvert.intToBytes(vvv23);
+                            byte[] ccc23 = FormatConvert.intToBytes(data_sjw);
                             Form1.dEV_S.dEV_CFG_UNION.para.can1.baud.data_SJW = ccc23[0];
 
-                            double val1 = 60000000.0 / vvuv / ((vvv2 + 1) + (vvv + 1) + (vvv1 + 1));
-                            val1 = Math.Round((val1 / 1000000) * 1000, 1);
-                            double valf = 60000000.0 / vvvv / ((vvv23 + 1) + (vvv11 + 1) + (vvv12 + 1));
-                            valf = Math.Round((valf / 1000000) * 1000, 1);
-                            form_cur.giveBaudSet(val1, valf, 1, cb_filter.Checked);
+                            double arb_kbps = 60000000.0 / arb_brp / ((arb_sjw + 1) + (arb_tseg1 + 1) + (arb_tseg2 + 1));
+                            arb_kbps = Math.Round((arb_kbps / 1000000) * 1000, 1);
+                            double data_kbps = 60000000.0 / data_brp / ((data_sjw + 1) + (data_tseg1 + 1) + (data_tseg2 + 1));
+                            data_kbps = Math.Round((data_kbps / 1000000) * 1000, 1);
+                            form_cur.giveBaudSet(arb_kbps, data_kbps, 1, cb_filter.Checked);
                         }
                     }
                 }
                 UtilParam.is_firing_can1 = 1;
             }
-            else if (can_type_all == 2)
+            else if (can_m_all == 2)
             {
                 Form1.dEV_S.dEV_CFG_UNION.para.can2.enable_flag_no = 1;
                 //协议
@@ -950,16 +946,14 @@ namespace Usb_can
                 }
 
                 {
-                    int temp1 = cmb_arb_baud.SelectedIndex;    //仲裁域波特率
-                    byte[] temp = FormatConvert.intToBytes(temp1);
+                    byte[] temp = FormatConvert.intToBytes(cmb_arb_baud.SelectedIndex);    //仲裁域波特率
                     Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data, 5, (temp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data, 6, (temp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data, 7, (temp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data, 8, (temp[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
                 }
                 {
-                    int temp2 = cmb_data_baud.SelectedIndex;   //数据域波特率
-                    byte[] temp = FormatConvert.intToBytes(temp2);
+                    byte[] temp = FormatConvert.intToBytes(cmb_data_baud.SelectedIndex);   //数据域波特率
                     Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data, 1, (temp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data, 2, (temp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_data, 3, (temp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
@@ -972,7 +966,7 @@ namespace Usb_can
                 {
                     if (!txt_baud_c_val.Text.Equals(""))
                     {
-                        string tt1 = txt_baud_c_val.Text.ToString().Replace("(", "");
+                        string tt1 = txt_baud_c_val.Text.Replace("(", "");
                         tt1 = tt1.Replace(")", "");
                         // Same five-field layout and register decoding as the channel 0 parser.
                         string[] ttvs = tt1.Split(',');
@@ -982,23 +976,23 @@ namespace Usb_can
                             byte[] aa = FormatConvert.StrToHexByte(vbs[2]);
                             byte[] bbb = new byte[4];
                             bbb[0] = aa[0];
-                            int vvv = BitConverter.ToUInt16(bbb, 0);
-                            if (vvv > 0)
+                            int arb_tseg1 = BitConverter.ToUInt16(bbb, 0);
+                            if (arb_tseg1 > 0)
                             {
-                                vvv = vvv - 1;
+                                arb_tseg1 = arb_tseg1 - 1;
                             }
-                            byte[] ccc = FormatConvert.intToBytes(vvv);
+                            byte[] ccc = FormatConvert.intToBytes(arb_tseg1);
                             Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_TSEG1 = ccc[0];
 
                             byte[] aa1 = FormatConvert.StrToHexByte(vbs[3]);
                             byte[] bbb1 = new byte[4];
                             bbb1[0] = aa1[0];
-                            int vvv1 = BitConverter.ToUInt16(bbb1, 0);
-                            if (vvv1 > 0)
+                            int arb_tseg2 = BitConverter.ToUInt16(bbb1, 0);
+                            if (arb_tseg2 > 0)
                             {
-                                vvv1 = vvv1 - 1;
+                                arb_tseg2 = arb_tseg2 - 1;
                             }
-                            byte[] ccc1 = FormatConvert.intToBytes(vvv1);
+                            byte[] ccc1 = FormatConvert.intToBytes(arb_tseg2);
                             Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_TSEG2 = ccc1[0];
                             byte[] m0 = new byte[2];
                             m0[0] = FormatConvert.StrToHexByte(vbs[0])[0];
@@ -1009,8 +1003,8 @@ namespace Usb_can
                             m0[1] = Util.set_bit(m0[1], 6, false);
                             m0[1] = Util.set_bit(m0[1], 7, false);
                             m0[1] = Util.set_bit(m0[1], 8, false);
-                            UInt16 vvuv = BitConverter.ToUInt16(m0, 0);
-                            Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_BRP = (short)vvuv;
+                            UInt16 arb_brp = BitConverter.ToUInt16(m0, 0);
+                            Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_BRP = (short)arb_brp;
 
                             byte[] eee = FormatConvert.StrToHexByte(vbs[1]);
                             byte m2 = 0;
@@ -1022,12 +1016,12 @@ namespace Usb_can
                             m2 = Util.set_bit(m2, 6, (eee[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                             byte[] bbb2 = new byte[4];
                             bbb2[0] = m2;
-                            int vvv2 = BitConverter.ToUInt16(bbb2, 0);
-                            if (vvv2 > 0)
+                            int arb_sjw = BitConverter.ToUInt16(bbb2, 0);
+                            if (arb_sjw > 0)
                             {
-                                vvv2 = vvv2 - 1;
+                                arb_sjw = arb_sjw - 1;
                             }
-                            byte[] ccc2 = FormatConvert.intToBytes(vvv2);
+                            byte[] ccc2 = FormatConvert.intToBytes(arb_sjw);
                             Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.arbit_SJW = ccc2[0];
 
 
@@ -1035,23 +1029,23 @@ namespace Usb_can
                             byte[] aa2 = FormatConvert.StrToHexByte(vbs1[2]);
                             byte[] bbb3 = new byte[4];
                             bbb3[0] = aa2[0];
-                            int vvv11 = BitConverter.ToUInt16(bbb3, 0);
-                            if (vvv11 > 0)
+                            int data_tseg1 = BitConverter.ToUInt16(bbb3, 0);
+                            if (data_tseg1 > 0)
                             {
-                                vvv11 = vvv11 - 1;
+                                data_tseg1 = data_tseg1 - 1;
                             }
-                            byte[] ccc11 = FormatConvert.intToBytes(vvv11);
+                            byte[] ccc11 = FormatConvert.intToBytes(data_tseg1);
                             Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.data_TSEG1 = ccc11[0];
 
                             byte[] aa12 = FormatConvert.StrToHexByte(vbs1[3]);
                             byte[] bbb12 = new byte[4];
                             bbb12[0] = aa12[0];
-                            int vvv12 = BitConverter.ToUInt16(bbb12, 0);
-                            if (vvv12 > 0)
+                            int data_tseg2 = BitConverter.ToUInt16(bbb12, 0);
+                            if (data_tseg2 > 0)
                             {
-                                vvv12 = vvv12 - 1;
+                                data_tseg2 = data_tseg2 - 1;
                             }
-                            byte[] ccc12 = FormatConvert.intToBytes(vvv12);
+                            byte[] ccc12 = FormatConvert.intToBytes(data_tseg2);
                             Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.data_TSEG2 = ccc12[0];
                             byte[] m3 = new byte[2];
                             m3[0] = FormatConvert.StrToHexByte(vbs1[0])[0];
@@ -1062,8 +1056,8 @@ namespace Usb_can
                             m3[1] = Util.set_bit(m3[1], 6, false);
                             m3[1] = Util.set_bit(m3[1], 7, false);
                             m3[1] = Util.set_bit(m3[1], 8, false);
-                            UInt16 vvvv = BitConverter.ToUInt16(m3, 0);
-                            Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.data_BRP = (short)vvvv;
+                            UInt16 data_brp = BitConverter.ToUInt16(m3, 0);
+                            Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.data_BRP = (short)data_brp;
 
                             byte[] eee22 = FormatConvert.StrToHexByte(vbs1[1]);
                             byte m21 = 0;
@@ -1075,25 +1069,25 @@ namespace Usb_can
                             m21 = Util.set_bit(m21, 6, (eee22[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                             byte[] bbb23 = new byte[4];
                             bbb23[0] = m21;
-                            int vvv23 = BitConverter.ToUInt16(bbb23, 0);
-                            if (vvv23 > 0)
+                            int data_sjw = BitConverter.ToUInt16(bbb23, 0);
+                            if (data_sjw > 0)
                             {
-                                vvv23 = vvv23 - 1;
+                                data_sjw = data_sjw - 1;
                             }
-                            byte[] ccc23 = FormatConvert.intToBytes(vvv23);
+                            byte[] ccc23 = FormatConvert.intToBytes(data_sjw);
                             Form1.dEV_S.dEV_CFG_UNION.para.can2.baud.data_SJW = ccc23[0];
 
-                            double val1 = 60000000.0 / vvuv / ((vvv2 + 1) + (vvv + 1) + (vvv1 + 1));
-                            val1 = Math.Round((val1 / 1000000) * 1000, 1);
-                            double valf = 60000000.0 / vvvv / ((vvv23 + 1) + (vvv11 + 1) + (vvv12 + 1));
-                            valf = Math.Round((valf / 1000000) * 1000, 1);
-                            form_cur.giveBaudSet(val1, valf, 2, cb_filter.Checked);
+                            double arb_kbps = 60000000.0 / arb_brp / ((arb_sjw + 1) + (arb_tseg1 + 1) + (arb_tseg2 + 1));
+                            arb_kbps = Math.Round((arb_kbps / 1000000) * 1000, 1);
+                            double data_kbps = 60000000.0 / data_brp / ((data_sjw + 1) + (data_tseg1 + 1) + (data_tseg2 + 1));
+                            data_kbps = Math.Round((data_kbps / 1000000) * 1000, 1);
+                            form_cur.giveBaudSet(arb_kbps, data_kbps, 2, cb_filter.Checked);
                         }
                     }
                 }
                 UtilParam.is_firing_can2 = 1;
             }
-            else if (can_type_all == 3)
+            else if (can_m_all == 3)
             {
                 Form1.dEV_S.dEV_CFG_UNION.para.can3.enable_flag_no = 1;
                 //协议
@@ -1151,16 +1145,14 @@ namespace Usb_can
                 }
 
                 {
-                    int temp1 = cmb_arb_baud.SelectedIndex;    //仲裁域波特率
-                    byte[] temp = FormatConvert.intToBytes(temp1);
+                    byte[] temp = FormatConvert.intToBytes(cmb_arb_baud.SelectedIndex);    //仲裁域波特率
                     Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data, 5, (temp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data, 6, (temp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data, 7, (temp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data, 8, (temp[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
                 }
                 {
-                    int temp2 = cmb_data_baud.SelectedIndex;   //数据域波特率
-                    byte[] temp = FormatConvert.intToBytes(temp2);
+                    byte[] temp = FormatConvert.intToBytes(cmb_data_baud.SelectedIndex);   //数据域波特率
                     Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data, 1, (temp[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data, 2, (temp[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
                     Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data = Util.set_bit(Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_data, 3, (temp[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
@@ -1173,7 +1165,7 @@ namespace Usb_can
                 {
                     if (!txt_baud_c_val.Text.Equals(""))
                     {
-                        string tt1 = txt_baud_c_val.Text.ToString().Replace("(", "");
+                        string tt1 = txt_baud_c_val.Text.Replace("(", "");
                         tt1 = tt1.Replace(")", "");
                         // Same five-field layout and register decoding as the channel 0 parser.
                         string[] ttvs = tt1.Split(',');
@@ -1183,23 +1175,23 @@ namespace Usb_can
                             byte[] aa = FormatConvert.StrToHexByte(vbs[2]);
                             byte[] bbb = new byte[4];
                             bbb[0] = aa[0];
-                            int vvv = BitConverter.ToUInt16(bbb, 0);
-                            if (vvv > 0)
+                            int arb_tseg1 = BitConverter.ToUInt16(bbb, 0);
+                            if (arb_tseg1 > 0)
                             {
-                                vvv = vvv - 1;
+                                arb_tseg1 = arb_tseg1 - 1;
                             }
-                            byte[] ccc = FormatConvert.intToBytes(vvv);
+                            byte[] ccc = FormatConvert.intToBytes(arb_tseg1);
                             Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_TSEG1 = ccc[0];
 
                             byte[] aa1 = FormatConvert.StrToHexByte(vbs[3]);
                             byte[] bbb1 = new byte[4];
                             bbb1[0] = aa1[0];
-                            int vvv1 = BitConverter.ToUInt16(bbb1, 0);
-                            if (vvv1 > 0)
+                            int arb_tseg2 = BitConverter.ToUInt16(bbb1, 0);
+                            if (arb_tseg2 > 0)
                             {
-                                vvv1 = vvv1 - 1;
+                                arb_tseg2 = arb_tseg2 - 1;
                             }
-                            byte[] ccc1 = FormatConvert.intToBytes(vvv1);
+                            byte[] ccc1 = FormatConvert.intToBytes(arb_tseg2);
                             Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_TSEG2 = ccc1[0];
                             byte[] m0 = new byte[2];
                             m0[0] = FormatConvert.StrToHexByte(vbs[0])[0];
@@ -1210,8 +1202,8 @@ namespace Usb_can
                             m0[1] = Util.set_bit(m0[1], 6, false);
                             m0[1] = Util.set_bit(m0[1], 7, false);
                             m0[1] = Util.set_bit(m0[1], 8, false);
-                            UInt16 vvuv = BitConverter.ToUInt16(m0, 0);
-                            Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_BRP = (short)vvuv;
+                            UInt16 arb_brp = BitConverter.ToUInt16(m0, 0);
+                            Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_BRP = (short)arb_brp;
 
                             byte[] eee = FormatConvert.StrToHexByte(vbs[1]);
                             byte m2 = 0;
@@ -1223,12 +1215,12 @@ namespace Usb_can
                             m2 = Util.set_bit(m2, 6, (eee[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                             byte[] bbb2 = new byte[4];
                             bbb2[0] = m2;
-                            int vvv2 = BitConverter.ToUInt16(bbb2, 0);
-                            if (vvv2 > 0)
+                            int arb_sjw = BitConverter.ToUInt16(bbb2, 0);
+                            if (arb_sjw > 0)
                             {
-                                vvv2 = vvv2 - 1;
+                                arb_sjw = arb_sjw - 1;
                             }
-                            byte[] ccc2 = FormatConvert.intToBytes(vvv2);
+                            byte[] ccc2 = FormatConvert.intToBytes(arb_sjw);
                             Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.arbit_SJW = ccc2[0];
 
 
@@ -1236,23 +1228,23 @@ namespace Usb_can
                             byte[] aa2 = FormatConvert.StrToHexByte(vbs1[2]);
                             byte[] bbb3 = new byte[4];
                             bbb3[0] = aa2[0];
-                            int vvv11 = BitConverter.ToUInt16(bbb3, 0);
-                            if (vvv11 > 0)
+                            int data_tseg1 = BitConverter.ToUInt16(bbb3, 0);
+                            if (data_tseg1 > 0)
                             {
-                                vvv11 = vvv11 - 1;
+                                data_tseg1 = data_tseg1 - 1;
                             }
-                            byte[] ccc11 = FormatConvert.intToBytes(vvv11);
+                            byte[] ccc11 = FormatConvert.intToBytes(data_tseg1);
                             Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.data_TSEG1 = ccc11[0];
 
                             byte[] aa12 = FormatConvert.StrToHexByte(vbs1[3]);
                             byte[] bbb12 = new byte[4];
                             bbb12[0] = aa12[0];
-                            int vvv12 = BitConverter.ToUInt16(bbb12, 0);
-                            if (vvv12 > 0)
+                            int data_tseg2 = BitConverter.ToUInt16(bbb12, 0);
+                            if (data_tseg2 > 0)
                             {
-                                vvv12 = vvv12 - 1;
+                                data_tseg2 = data_tseg2 - 1;
                             }
-                            byte[] ccc12 = FormatConvert.intToBytes(vvv12);
+                            byte[] ccc12 = FormatConvert.intToBytes(data_tseg2);
                             Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.data_TSEG2 = ccc12[0];
                             byte[] m3 = new byte[2];
                             m3[0] = FormatConvert.StrToHexByte(vbs1[0])[0];
@@ -1263,8 +1255,8 @@ namespace Usb_can
                             m3[1] = Util.set_bit(m3[1], 6, false);
                             m3[1] = Util.set_bit(m3[1], 7, false);
                             m3[1] = Util.set_bit(m3[1], 8, false);
-                            UInt16 vvvv = BitConverter.ToUInt16(m3, 0);
-                            Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.data_BRP = (short)vvvv;
+                            UInt16 data_brp = BitConverter.ToUInt16(m3, 0);
+                            Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.data_BRP = (short)data_brp;
 
                             byte[] eee22 = FormatConvert.StrToHexByte(vbs1[1]);
                             byte m21 = 0;
@@ -1276,19 +1268,19 @@ namespace Usb_can
                             m21 = Util.set_bit(m21, 6, (eee22[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
                             byte[] bbb23 = new byte[4];
                             bbb23[0] = m21;
-                            int vvv23 = BitConverter.ToUInt16(bbb23, 0);
-                            if (vvv23 > 0)
+                            int data_sjw = BitConverter.ToUInt16(bbb23, 0);
+                            if (data_sjw > 0)
                             {
-                                vvv23 = vvv23 - 1;
+                                data_sjw = data_sjw - 1;
                             }
-                            byte[] ccc23 = FormatConvert.intToBytes(vvv23);
+                            byte[] ccc23 = FormatConvert.intToBytes(data_sjw);
                             Form1.dEV_S.dEV_CFG_UNION.para.can3.baud.data_SJW = ccc23[0];
 
-                            double val1 = 60000000.0 / vvuv / ((vvv2 + 1) + (vvv + 1) + (vvv1 + 1));
-                            val1 = Math.Round((val1 / 1000000) * 1000, 1);
-                            double valf = 60000000.0 / vvvv / ((vvv23 + 1) + (vvv11 + 1) + (vvv12 + 1));
-                            valf = Math.Round((valf / 1000000) * 1000, 1);
-                            form_cur.giveBaudSet(val1, valf, 3, cb_filter.Checked);
+                            double arb_kbps = 60000000.0 / arb_brp / ((arb_sjw + 1) + (arb_tseg1 + 1) + (arb_tseg2 + 1));
+                            arb_kbps = Math.Round((arb_kbps / 1000000) * 1000, 1);
+                            double data_kbps = 60000000.0 / data_brp / ((data_sjw + 1) + (data_tseg1 + 1) + (data_tseg2 + 1));
+                            data_kbps = Math.Round((data_kbps / 1000000) * 1000, 1);
+                            form_cur.giveBaudSet(arb_kbps, data_kbps, 3, cb_filter.Checked);
                         }
                     }
                 }
@@ -1305,15 +1297,15 @@ namespace Usb_can
             // keeps its new value, and the dialog stays open for another try.
             if (!dEV_R.iscomplete)
             {
-                if (can_type_all == 0)
+                if (can_m_all == 0)
                 {
                     Form1.dEV_S.dEV_CFG_UNION.para.can0.enable_flag_no = 0;
                 }
-                else if (can_type_all == 1)
+                else if (can_m_all == 1)
                 {
                     Form1.dEV_S.dEV_CFG_UNION.para.can1.enable_flag_no = 0;
                 }
-                else if (can_type_all == 2)
+                else if (can_m_all == 2)
                 {
                     Form1.dEV_S.dEV_CFG_UNION.para.can2.enable_flag_no = 0;
                 }
@@ -1328,15 +1320,14 @@ namespace Usb_can
             {
                 // Only a completed write updates the manager form's status for this channel and
                 // closes the dialog.
-                dev_manage_frm_all.changeStatus(can_type_all);
+                dev_manage_frm_all.changeStatus(can_m_all);
                 this.Close();
             }
         }
         //协议切换时启用或禁用CANFD标准
         private void cmb_agree_on_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int a_d=this.cmb_agree_on.SelectedIndex;
-            if (a_d == 0)
+            if (this.cmb_agree_on.SelectedIndex == 0)
             {
                 
                 // CAN (index 0) has no ISO/Non-ISO choice.
@@ -1368,9 +1359,9 @@ namespace Usb_can
             
             // Checked has already toggled when Click fires. Setting Checked in code raises
             // CheckedChanged but not Click, so presets load only on a user click, never when the
-            // constructor restores the saved flag. Ticking loads the presets (d = 1); unticking
-            // clears the text.
-            getCustBaud(can_type_all,1);
+            // constructor restores the saved flag. Ticking loads the presets (is_default = 1);
+            // unticking clears the text.
+            getCustBaud(can_m_all,1);
         }
 
         private void cmb_agree_on_Click(object sender, EventArgs e)
