@@ -55,11 +55,11 @@ namespace Usb_can
             Console.Write(Usb_info.usb_model_c);
         }
 
-        public void setPosFrm(int xWidth, int yHeight)
+        public void setPosFrm(int x, int y)
         {
             // The dialog is placed at a fixed offset from the given point. For example, (100, 50)
             // puts it at (280, 196).
-            Location = new Point(xWidth + 180, yHeight + 146);
+            Location = new Point(x + 180, y + 146);
         }
         /// <summary>
         /// Marks one channel (0 to 3) as running after a start from a settings dialog, then
@@ -186,7 +186,7 @@ namespace Usb_can
             IList<string> infoRow = new List<string>();
             // The index list holds one entry per detected unit of this model. For example, 3 units
             // give "0", "1", "2", and the selected position is later used as the unit's slot in
-            // usb_models.
+            // usb_ports.
             for (int i = 0; i < Usb_info.usb_model_c.model_sum_arr[index_model]; i++)
             {
                 infoRow.Add(i + "");
@@ -207,13 +207,13 @@ namespace Usb_can
             try
             {
                 // Both lists must have a selection, because the port is found as
-                // usb_mode_arr[index_model].usb_models[selected index].
+                // usb_mode_arr[index_model].usb_ports[selected index].
                 if (cmb_can_model.SelectedIndex == -1 || cmb_index.SelectedIndex == -1)
                 {
                     MessageBox.Show("未连接设备或设备未识别!");
                     return;
                 }
-                string strPortName = Usb_info.usb_model_c.usb_mode_arr[index_model].usb_models[cmb_index.SelectedIndex].portName;
+                string strPortName = Usb_info.usb_model_c.usb_mode_arr[index_model].usb_ports[cmb_index.SelectedIndex].portName;
                 p_con_dev.Visible = false;
                 btn_close_noinfo.Visible = false;
                 byte ret = 0;
@@ -480,7 +480,7 @@ namespace Usb_can
             {
                 // This lookup throws when no unit index is selected. The whole close is then
                 // skipped and only the debug log records it.
-                String strPortName = Usb_info.usb_model_c.usb_mode_arr[index_model].usb_models[cmb_index.SelectedIndex].portName;
+                String strPortName = Usb_info.usb_model_c.usb_mode_arr[index_model].usb_ports[cmb_index.SelectedIndex].portName;
                 isfiring0 = UtilParam.is_firing_can0;
                 isfiring1 = UtilParam.is_firing_can1;
                 isfiring2 = UtilParam.is_firing_can2;
@@ -798,7 +798,7 @@ namespace Usb_can
             // length varies.
             for (int i = 0; i < Form1.dEV_S.dEV_CFG_UNION.para.serial_num.cpu_id.Length; i++)
             {
-                cs += (uint)Form1.dEV_S.dEV_CFG_UNION.para.serial_num.cpu_id[i];
+                cs += Form1.dEV_S.dEV_CFG_UNION.para.serial_num.cpu_id[i];
                 if (i == 0)
                 {
                     cpu_id_str += Form1.dEV_S.dEV_CFG_UNION.para.serial_num.cpu_id[i].ToString("X2").PadLeft(8, '0');

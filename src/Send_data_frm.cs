@@ -456,8 +456,7 @@ namespace Usb_can
                 }
                 data_two = (Byte)(data[2 * i + 1] - temp);
 
-                Byte send_data = (Byte)((data_temp << 4) + data_two);
-                send.frame[cnt++] = send_data;
+                send.frame[cnt++] = (Byte)((data_temp << 4) + data_two);
             }
             for (i = 0; i < zero_cnt; i++)
             {

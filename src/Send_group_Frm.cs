@@ -73,18 +73,18 @@ namespace Usb_can
                 this.dgv_group_data.Rows[index].Cells[2].Value = Group_Send.group_Send_Datas[i].id_hex;
                 //长度
                 this.dgv_group_data.Rows[index].Cells[3].Value = Group_Send.group_Send_Datas[i].dlc;
-                string id_type = "CAN";
+                string temp_canfd = "CAN";
                 if (Group_Send.group_Send_Datas[i].can_type == 1)
                 {
-                    id_type = "CANFD";
+                    temp_canfd = "CANFD";
                     if (Group_Send.group_Send_Datas[i].brs == 1)
                     {
-                        id_type = "CANFD加速";
+                        temp_canfd = "CANFD加速";
                     }
 
                 }
 
-                this.dgv_group_data.Rows[index].Cells[4].Value = id_type;
+                this.dgv_group_data.Rows[index].Cells[4].Value = temp_canfd;
                 this.dgv_group_data.Rows[index].Cells[5].Value = Group_Send.group_Send_Datas[i].delay_time;
                 this.dgv_group_data.Rows[index].Cells[6].Value = Group_Send.group_Send_Datas[i].data_hex;
                 dgv_group_data.FirstDisplayedScrollingRowIndex = dgv_group_data.Rows.Count - 1;
@@ -185,25 +185,25 @@ namespace Usb_can
             int j = 0;
             byte temp = 0;
             //报文ID处理
-            char[] send_id = send.id_hex.ToArray();
+            char[] hex_chars = send.id_hex.ToArray();
             send.id = 0;
             // Hex digits are taken most significant first: "1A3" gives 0x1A3.
-            for (int z = 0; z < send_id.Length; ++z)
+            for (int z = 0; z < hex_chars.Length; ++z)
             {
                 send.id <<= 4;
-                if (send_id[z] >= '0' && send_id[z] <= '9')
+                if (hex_chars[z] >= '0' && hex_chars[z] <= '9')
                 {
                     temp = (byte)'0';
                 }
-                else if (send_id[z] >= 'a' && send_id[z] <= 'f')
+                else if (hex_chars[z] >= 'a' && hex_chars[z] <= 'f')
                 {
-                    temp = (byte)('a' - 10);
+                    temp = 'a' - 10;
                 }
-                else if (send_id[z] >= 'A' && send_id[z] <= 'F')
+                else if (hex_chars[z] >= 'A' && hex_chars[z] <= 'F')
                 {
-                    temp = (byte)('A' - 10);
+                    temp = 'A' - 10;
                 }
-                send.id = (byte)(send_id[z] - temp) + send.id;
+                send.id = (byte)(hex_chars[z] - temp) + send.id;
             }
 
             // The protocol flag goes into bit 31, so an FD frame with id "1A3" is sent as bytes 80
@@ -220,50 +220,49 @@ namespace Usb_can
             send.frame[i++] = (byte)(((uint)send.id) >> 0 & 0xFF);
 
             //数据处理
-            send_id = (send.data_hex.Replace(" ", "")).ToArray();
-            int lenth_z = 0;
-            int count2 = send.dlc;
+            hex_chars = (send.data_hex.Replace(" ", "")).ToArray();
+            int zero_cnt = 0;
+            int data_len = send.dlc;
             // A shorter data string is padded with zero bytes up to dlc, and digits past dlc bytes
             // are ignored. With dlc 8 and "01 02 03", three bytes are copied and five zeros
             // follow. With an odd number of digits in a short string, the last digit is not used.
-            if (send_id.Length < send.dlc * 2)
+            if (hex_chars.Length < send.dlc * 2)
             {
-                lenth_z = (byte)(send.dlc - (send_id.Length / 2));
-                count2 = send_id.Length / 2;
+                zero_cnt = (byte)(send.dlc - (hex_chars.Length / 2));
+                data_len = hex_chars.Length / 2;
             }
-            for (j = 0; j < count2; ++j)
+            for (j = 0; j < data_len; ++j)
             {
-                if ((send_id[2 * j] >= '0') && (send_id[2 * j] <= '9'))
+                if ((hex_chars[2 * j] >= '0') && (hex_chars[2 * j] <= '9'))
                 {
                     temp = (byte)'0';
                 }
-                else if (send_id[2 * j] >= 'a' && send_id[2 * j] <= 'f')
+                else if (hex_chars[2 * j] >= 'a' && hex_chars[2 * j] <= 'f')
                 {
-                    temp = (byte)('a' - 10);
+                    temp = 'a' - 10;
                 }
-                else if (send_id[2 * j] >= 'A' && send_id[2 * j] <= 'F')
+                else if (hex_chars[2 * j] >= 'A' && hex_chars[2 * j] <= 'F')
                 {
-                    temp = (byte)('A' - 10);
+                    temp = 'A' - 10;
                 }
-                byte htemp = (byte)(send_id[2 * j] - temp);
-                if ((send_id[2 * j + 1] >= '0') && (send_id[2 * j + 1] <= '9'))
+                byte htemp = (byte)(hex_chars[2 * j] - temp);
+                if ((hex_chars[2 * j + 1] >= '0') && (hex_chars[2 * j + 1] <= '9'))
                 {
                     temp = (byte)'0';
                 }
-                else if (send_id[2 * j + 1] >= 'a' && send_id[2 * j + 1] <= 'f')
+                else if (hex_chars[2 * j + 1] >= 'a' && hex_chars[2 * j + 1] <= 'f')
                 {
-                    temp = (byte)('a' - 10);
+                    temp = 'a' - 10;
                 }
-                else if (send_id[2 * j + 1] >= 'A' && send_id[2 * j + 1] <= 'F')
+                else if (hex_chars[2 * j + 1] >= 'A' && hex_chars[2 * j + 1] <= 'F')
                 {
-                    temp = (byte)('A' - 10);
+                    temp = 'A' - 10;
                 }
 
-                byte ltemp = (byte)(send_id[2 * j + 1] - temp);
-                byte sum = (byte)((htemp << 4) + ltemp);
-                send.frame[i++] = sum;
+                byte ltemp = (byte)(hex_chars[2 * j + 1] - temp);
+                send.frame[i++] = (byte)((htemp << 4) + ltemp);
             }
-            for (j = 0; j < lenth_z; ++j)
+            for (j = 0; j < zero_cnt; ++j)
             {
                 send.frame[i++] = 0;
             }
@@ -838,7 +837,7 @@ namespace Usb_can
                         send_buff[send_total_len++] = 0xff;
                     }
                 }
-                form1_cur.send_data(send_buff, (int)send_total_len);
+                form1_cur.send_data(send_buff, send_total_len);
                 // group_index moves on by the trimmed batch size, so the next call starts right
                 // after the last frame sent.
                 group_index = group_index + send_num_max_per_time;
@@ -956,7 +955,7 @@ namespace Usb_can
             UtilParam.heart_recv_flag = 0;
             if (send_total_len > 0)
             {
-                form1_cur.send_data(send_buff, (int)send_total_len);
+                form1_cur.send_data(send_buff, send_total_len);
                 group_index++;
             }
 

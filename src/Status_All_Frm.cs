@@ -117,11 +117,10 @@ namespace Usb_can
             {
                 gundongshangxian = 10000;
             }
-            int countt = dgv_autoup_err_cnt.RowCount;// 获取自动更新 总线 行数
             // Once the row count passes the cap, every row is cleared, including the one just
             // added. With a cap of 10000, adding row 10001 leaves the grid empty. A cap of zero or
             // below clears the grid on every add.
-            if (countt > gundongshangxian)
+            if (dgv_autoup_err_cnt.RowCount > gundongshangxian)
             {
                 dgv_autoup_err_cnt.Rows.Clear();
             }
