@@ -13,8 +13,7 @@ namespace Usb_can {
         {
             if (UtilParam.time_format == 0)
             {
-                string curTimeV = System.DateTime.Now.AddHours(0).ToString("yyyy/MM/dd HH:mm:ss.fff");
-                return curTimeV;
+                return System.DateTime.Now.AddHours(0).ToString("yyyy/MM/dd HH:mm:ss.fff");
             }
 
             bool isMilliseconds = false;
@@ -30,7 +29,6 @@ namespace Usb_can {
 
         public static long getTime_ms()
         {
-            var nowTime = DateTime.Now;
             // Ticks are 100 ns, so dividing by 10000 gives local-time milliseconds since year 1.
             // This is suited to differences only.
             return DateTime.Now.Ticks / 10000;
@@ -41,8 +39,7 @@ namespace Usb_can {
             if (UtilParam.time_format == 0)
             {
                 // This pattern has no separators, so the result can be used in file names.
-                string curTimeV = System.DateTime.Now.AddHours(0).ToString("yyyyMMdd HHmmssfff");//秒
-                return curTimeV;
+                return System.DateTime.Now.AddHours(0).ToString("yyyyMMdd HHmmssfff");//秒
             }
             else
             {
@@ -191,7 +188,7 @@ namespace Usb_can {
             int value;
             // Big-endian: src[offset] is the most significant byte. Example: {0x00,0x00,0x01,0x02}
             // gives 258. The array must hold offset+3, or indexing throws.
-            value = (int)((src[offset] & 0xFF) << 24
+            value = ((src[offset] & 0xFF) << 24
                     | (src[offset + 1] & 0xFF) << 16
                     | (src[offset + 2] & 0xFF) << 8
                     | (src[offset + 3] & 0xFF));
@@ -235,7 +232,7 @@ namespace Usb_can {
             }
             else
             {
-                int num = 1 << (int)index;
+                int num = 1 << index;
                 // The cast to uint keeps bit 31 from sign-extending into the upper 32 bits when
                 // setting. Example: index 31 ORs 0x80000000, not 0xFFFFFFFF80000000.
                 return bitValue ? (long)((ulong)value | (uint)num) : value & ~num;

@@ -149,16 +149,14 @@ namespace Usb_can.can_py
                     byte[] arr = new byte[4];
                     byte[] arr1 = new byte[4];
 
-                    uint a = en_frametype_maskid;
-                    arr1 = BitConverter.GetBytes(a);
+                    arr1 = BitConverter.GetBytes(en_frametype_maskid);
                     arr[0] = arr1[0];
                     arr[1] = arr1[1];
                     arr[2] = arr1[2];
                     arr[3] = arr1[3];
                     writer.Write(arr);
 
-                    a = id;
-                    arr1 = BitConverter.GetBytes(a);
+                    arr1 = BitConverter.GetBytes(id);
                     arr[0] = arr1[0];
                     arr[1] = arr1[1];
                     arr[2] = arr1[2];
@@ -331,27 +329,27 @@ namespace Usb_can.can_py
                     jishu_ += 2;
                     // A fresh array is allocated for each channel so that channels do not share
                     // filter objects.
-                    CAN_filter[] can_arr_;//这个防止循环赋值时用到最后的值
-                    can_arr_ = new CAN_filter[UtilParam.FILTER_NUM];
+                    CAN_filter[] filter_arr;//这个防止循环赋值时用到最后的值
+                    filter_arr = new CAN_filter[UtilParam.FILTER_NUM];
                     for (int i = 0; i < UtilParam.FILTER_NUM; i++)
                     {
-                        can_arr_[i] = new CAN_filter();
+                        filter_arr[i] = new CAN_filter();
                         arr = new byte[4];
                         arr[3] = reader.ReadByte();
                         arr[2] = reader.ReadByte();
                         arr[1] = reader.ReadByte();
                         arr[0] = reader.ReadByte();
                         jishu_ += 4;
-                        can_arr_[i].en_frametype_maskid = Util.bytesTouInt2(arr, 0);
+                        filter_arr[i].en_frametype_maskid = Util.bytesTouInt2(arr, 0);
                         arr = new byte[4];
                         arr[3] = reader.ReadByte();
                         arr[2] = reader.ReadByte();
                         arr[1] = reader.ReadByte();
                         arr[0] = reader.ReadByte();
-                        can_arr_[i].id = Util.bytesTouInt2(arr, 0);
+                        filter_arr[i].id = Util.bytesTouInt2(arr, 0);
                         jishu_ += 4;
                     }
-                    dEV.can0.filter = can_arr_;
+                    dEV.can0.filter = filter_arr;
                     //can1
                     dEV.can1 = new CAN();
                     dEV.can1.baud = new CAN_BAUD();
@@ -389,26 +387,26 @@ namespace Usb_can.can_py
                     arr[0] = 0x00;
                     dEV.can1.baud.data_BRP = (short)Util.bytesTouInt2(arr, 0);
                     jishu_ += 2;
-                    can_arr_ = new CAN_filter[UtilParam.FILTER_NUM];
+                    filter_arr = new CAN_filter[UtilParam.FILTER_NUM];
                     for (int i = 0; i < UtilParam.FILTER_NUM; i++)
                     {
-                        can_arr_[i] = new CAN_filter();
+                        filter_arr[i] = new CAN_filter();
                         arr = new byte[4];
                         arr[3] = reader.ReadByte();
                         arr[2] = reader.ReadByte();
                         arr[1] = reader.ReadByte();
                         arr[0] = reader.ReadByte();
                         jishu_ += 4;
-                        can_arr_[i].en_frametype_maskid = Util.bytesTouInt2(arr, 0);
+                        filter_arr[i].en_frametype_maskid = Util.bytesTouInt2(arr, 0);
                         arr = new byte[4];
                         arr[3] = reader.ReadByte();
                         arr[2] = reader.ReadByte();
                         arr[1] = reader.ReadByte();
                         arr[0] = reader.ReadByte();
-                        can_arr_[i].id = Util.bytesTouInt2(arr, 0);
+                        filter_arr[i].id = Util.bytesTouInt2(arr, 0);
                         jishu_ += 4;
                     }
-                    dEV.can1.filter = can_arr_;
+                    dEV.can1.filter = filter_arr;
                     //can2
                     dEV.can2 = new CAN();
                     dEV.can2.baud = new CAN_BAUD();
@@ -443,26 +441,26 @@ namespace Usb_can.can_py
                     arr[0] = 0x00;
                     dEV.can2.baud.data_BRP = (short)Util.bytesTouInt2(arr, 0);
                     jishu_ += 2;
-                    can_arr_ = new CAN_filter[UtilParam.FILTER_NUM];
+                    filter_arr = new CAN_filter[UtilParam.FILTER_NUM];
                     for (int i = 0; i < UtilParam.FILTER_NUM; i++)
                     {
-                        can_arr_[i] = new CAN_filter();
+                        filter_arr[i] = new CAN_filter();
                         arr = new byte[4];
                         arr[3] = reader.ReadByte();
                         arr[2] = reader.ReadByte();
                         arr[1] = reader.ReadByte();
                         arr[0] = reader.ReadByte();
                         jishu_ += 4;
-                        can_arr_[i].en_frametype_maskid = Util.bytesTouInt2(arr, 0);
+                        filter_arr[i].en_frametype_maskid = Util.bytesTouInt2(arr, 0);
                         arr = new byte[4];
                         arr[3] = reader.ReadByte();
                         arr[2] = reader.ReadByte();
                         arr[1] = reader.ReadByte();
                         arr[0] = reader.ReadByte();
-                        can_arr_[i].id = Util.bytesTouInt2(arr, 0);
+                        filter_arr[i].id = Util.bytesTouInt2(arr, 0);
                         jishu_ += 4;
                     }
-                    dEV.can2.filter = can_arr_;
+                    dEV.can2.filter = filter_arr;
                     //can3
                     dEV.can3 = new CAN();
                     dEV.can3.baud = new CAN_BAUD();
@@ -497,26 +495,26 @@ namespace Usb_can.can_py
                     arr[0] = 0x00;
                     dEV.can3.baud.data_BRP = (short)Util.bytesTouInt2(arr, 0);
                     jishu_ += 2;
-                    can_arr_ = new CAN_filter[UtilParam.FILTER_NUM];
+                    filter_arr = new CAN_filter[UtilParam.FILTER_NUM];
                     for (int i = 0; i < UtilParam.FILTER_NUM; i++)
                     {
-                        can_arr_[i] = new CAN_filter();
+                        filter_arr[i] = new CAN_filter();
                         arr = new byte[4];
                         arr[3] = reader.ReadByte();
                         arr[2] = reader.ReadByte();
                         arr[1] = reader.ReadByte();
                         arr[0] = reader.ReadByte();
                         jishu_ += 4;
-                        can_arr_[i].en_frametype_maskid = Util.bytesTouInt2(arr, 0);
+                        filter_arr[i].en_frametype_maskid = Util.bytesTouInt2(arr, 0);
                         arr = new byte[4];
                         arr[3] = reader.ReadByte();
                         arr[2] = reader.ReadByte();
                         arr[1] = reader.ReadByte();
                         arr[0] = reader.ReadByte();
-                        can_arr_[i].id = Util.bytesTouInt2(arr, 0);
+                        filter_arr[i].id = Util.bytesTouInt2(arr, 0);
                         jishu_ += 4;
                     }
-                    dEV.can3.filter = can_arr_;
+                    dEV.can3.filter = filter_arr;
                 }
             }
             return dEV;
@@ -570,13 +568,11 @@ namespace Usb_can.can_py
                 using (BinaryWriter writer = new BinaryWriter(m))
                 {
                     writer.Write(date);
-                    uint s;
                     byte[] arr1 = new byte[4];
                     byte[] arr2 = new byte[4];
                     for (int i = 0; i < 3; i++)
                     {
-                        s = cpu_id[i];
-                        arr2 = BitConverter.GetBytes(s);
+                        arr2 = BitConverter.GetBytes(cpu_id[i]);
                         arr1[0] = arr2[0];
                         arr1[1] = arr2[1];
                         arr1[2] = arr2[2];

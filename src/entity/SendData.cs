@@ -1,4 +1,5 @@
 using System;
+using Usb_can.can_py;
 using System.Windows.Forms;
 
 namespace Usb_can.entity
@@ -10,7 +11,7 @@ namespace Usb_can.entity
         /// <summary>
         /// A fixed 72-byte buffer. len gives how many bytes are in use.
         /// </summary>
-        public byte[] frame = new byte[72];
+        public byte[] frame = new byte[UtilParam.CAN_QUEUE_FRAM_LEN_MAX];
         public UInt32 len = 0;
 
     }

@@ -57,7 +57,7 @@ namespace Usb_can.tool
                     }
                     Usb_model_port port = new Usb_model_port();
                     port.portName = port_name;
-                    model_c.usb_mode_arr[i].usb_models[model_c.model_sum_arr[i]] = port;
+                    model_c.usb_mode_arr[i].usb_ports[model_c.model_sum_arr[i]] = port;
                     model_c.model_sum_arr[i]++;
                 }
                 usb_key.Close();

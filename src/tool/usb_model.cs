@@ -1,4 +1,5 @@
 using System;
+using Usb_can.can_py;
 
 namespace Usb_can.tool
 {
@@ -10,11 +11,11 @@ namespace Usb_can.tool
         /// 数据给0
         /// 检测到时加1
         /// </summary>
-        public int []model_sum_arr = new int[6];
+        public int []model_sum_arr = new int[UtilParam.MAX_MODEL_USB];
         /// <summary>
         /// 存储USB一体机型配置信息
         /// </summary>
-        public Usb_Mode []usb_mode_arr = new Usb_Mode[6];
+        public Usb_Mode []usb_mode_arr = new Usb_Mode[UtilParam.MAX_MODEL_USB];
         /// <summary>
         /// USB-CAN 适配器的vid值
         /// </summary>
@@ -51,6 +52,6 @@ namespace Usb_can.tool
         /// <summary>
         /// Eight slots, one per possible port; the elements are not created here.
         /// </summary>
-        public Usb_model_port[] usb_models = new Usb_model_port[8];
+        public Usb_model_port[] usb_ports = new Usb_model_port[UtilParam.MAX_USBMODEL_PORT];
     }
 }

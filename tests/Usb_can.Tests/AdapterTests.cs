@@ -87,7 +87,7 @@ namespace Usb_can.Tests
             Opened((a, dm) =>
             {
                 Assert.Contains("USB-CANFD 双通道", (IList<string>)Ui.Field<ComboBox>(dm, "cmb_can_model").DataSource);
-                Assert.Equal(a.Port, Usb_info.usb_model_c.usb_mode_arr[0].usb_models[0].portName);
+                Assert.Equal(a.Port, Usb_info.usb_model_c.usb_mode_arr[0].usb_ports[0].portName);
                 Assert.Contains("CANFD-2", Ui.Main.Text);
                 Assert.Contains("V2.1", Ui.Main.Text);
                 Assert.True(a.WaitLine("read block 0", 1000));

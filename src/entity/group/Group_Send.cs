@@ -1,3 +1,5 @@
+using Usb_can.can_py;
+
 namespace Usb_can.entity.group
 {
     //组发功能
@@ -6,7 +8,7 @@ namespace Usb_can.entity.group
         /// <summary>
         /// 组发数据
         /// </summary>
-        public static Group_Send_Data[] group_Send_Datas = new Group_Send_Data[65];
+        public static Group_Send_Data[] group_Send_Datas = new Group_Send_Data[UtilParam.SEND_GROUP_MAX + 1];
         /// <summary>
         /// 组发中的周期时间
         /// </summary>

@@ -1,3 +1,5 @@
+using Usb_can.can_py;
+
 namespace Usb_can.entity.group
 {
     //组发功能
@@ -37,6 +39,6 @@ namespace Usb_can.entity.group
         /// <summary>
         /// 发送时使用
         /// </summary>
-        public byte[] frame = new byte[72];//存储报文信息
+        public byte[] frame = new byte[UtilParam.CAN_QUEUE_FRAM_LEN_MAX];//存储报文信息
     }
 }
