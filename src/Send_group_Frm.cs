@@ -62,7 +62,7 @@ namespace Usb_can
                     type = "远程帧";
                 }
                 this.dgv_group_data.Rows[index].Cells[0].Value = type;
-                //施工帧格式
+                //添加帧格式
                 string ff = "标准帧";
                 if (Group_Send.group_Send_Datas[i].tx_ff == 1)
                 {
